@@ -1,0 +1,125 @@
+using System;
+using System.Windows.Forms;
+using System.IO.Ports;
+
+using DrasaNex.MX9000;
+
+namespace DrasaNex
+{
+    public partial class frmRatio : Form
+    {
+        private frmMX9000 parentForm;
+
+        public frmRatio(SerialPort serialPort, frmMX9000 parent)
+        {
+            parentForm = parent;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Send the ratio settings for the selected ratio type to the MX Controller.
+        /// </summary>
+        private void setRatioSettings()
+        {
+            parentForm.sendSetCommand(MX9000SetAddress.TargetNumber, targetNumber.Value);
+            switch (ratioType.SelectedIndex)
+            {
+                case 0:
+                    parentForm.sendSetCommand(MX9000SetAddress.IdealAB, idealRatio.Value);
+                    parentForm.sendSetCommand(MX9000SetAddress.WarningAB, warningPrecent.Value);
+                    parentForm.sendSetCommand(MX9000SetAddress.AlarmAB, alarmPrecent.Value);
+                    break;
+                case 1:
+                    parentForm.sendSetCommand(MX9000SetAddress.IdealBA, idealRatio.Value);
+                    parentForm.sendSetCommand(MX9000SetAddress.WarningBA, warningPrecent.Value);
+                    parentForm.sendSetCommand(MX9000SetAddress.AlarmBA, alarmPrecent.Value);
+                    break;
+            }
+        }
+
+        private void frmRatio_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            //re-enable parent buttons
+            parentForm.unlockButtons(); //re-enable buttons
+
+            int fIndex = parentForm.FormList.IndexOf(this);
+            parentForm.FormList.RemoveAt(fIndex);
+        }
+
+        private void setButton_Click(object sender, EventArgs e)
+        {
+            // Check for at least one ratio settings change   
+            if (ratioType.Text != "--")
+            {
+                setRatioSettings();
+            }
+            Close();
+        }
+
+        private void cancelButton_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void ratioType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            decimal i;
+            if (parentForm.sendGetCommand(MX9000GetAddress.TargetNumber))
+            {
+                if (decimal.TryParse(parentForm.getData[64], out i))
+                {
+                    targetNumber.Value = i;
+                }
+            }
+            switch (ratioType.SelectedIndex)
+            {
+                case 0:
+                    if (parentForm.sendGetCommand(MX9000GetAddress.IdealAB))
+                    {
+                        if (decimal.TryParse(parentForm.getData[65], out i))
+                        {
+                            idealRatio.Value = i;
+                        }
+                    }
+                    if (parentForm.sendGetCommand(MX9000GetAddress.WarningAB))
+                    {
+                        if (decimal.TryParse(parentForm.getData[66], out i))
+                        {
+                            warningPrecent.Value = i;
+                        }
+                    }
+                    if (parentForm.sendGetCommand(MX9000GetAddress.AlarmAB))
+                    {
+                        if (decimal.TryParse(parentForm.getData[67], out i))
+                        {
+                            alarmPrecent.Value = i;
+                        }
+                    }
+                    break;
+                case 1:
+                    if (parentForm.sendGetCommand(MX9000GetAddress.IdealBA))
+                    {
+                        if (decimal.TryParse(parentForm.getData[68], out i))
+                        {
+                            idealRatio.Value = i;
+                        }
+                    }
+                    if (parentForm.sendGetCommand(MX9000GetAddress.WarningBA))
+                    {
+                        if (decimal.TryParse(parentForm.getData[69], out i))
+                        {
+                            warningPrecent.Value = i;
+                        }
+                    }
+                    if (parentForm.sendGetCommand(MX9000GetAddress.AlarmBA))
+                    {
+                        if (decimal.TryParse(parentForm.getData[70], out i))
+                        {
+                            alarmPrecent.Value = i;
+                        }
+                    }
+                    break;
+            }
+        }
+    }
+}
