@@ -57,4 +57,26 @@ namespace DrasaNex
 
         }
     }
+    class ComboBoxComparer : System.Collections.IComparer
+    {
+        private bool ascending;
+
+        public ComboBoxComparer(bool isAscending)
+        {
+            ascending = isAscending;
+        }
+
+        public int Compare(object x, object y)
+        {
+            int toReturn;
+
+            if (ascending)
+                toReturn = StringLogicalComparer.Compare(x.ToString(), y.ToString());
+            else
+                toReturn = StringLogicalComparer.Compare(y.ToString(), x.ToString());
+
+            return toReturn;
+
+        }
+    }
 }

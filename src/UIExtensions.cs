@@ -104,6 +104,14 @@ namespace DrasaNex
         private extern static IntPtr SendMessage(IntPtr hWnd, Int32 wMsg, Int32 wParam, IntPtr lParam);
         #endregion
 
+        /// <summary>
+        /// Turns on the grid's protected DoubleBuffered property, which stops flicker on redraw.
+        /// </summary>
+        public static void DoubleBuffered(this DataGridView dgv, bool setting)
+        {
+            typeof(DataGridView).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(dgv, setting, null);
+        }
+
         #region Extend Color Text to String
         /// <summary>
         /// Appends text with selecting color into the specified rich text box.

@@ -1108,7 +1108,6 @@ namespace DrasaNex
 
                 // A 1 ms read timeout keeps ReadByte from blocking the reader thread for long.
                 this.serialPort.ReadTimeout = 1;
-                this.serialPort.ReceivedBytesThreshold = 1;
 
                 try
                 {

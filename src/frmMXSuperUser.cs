@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO.Ports;
 
-using DrasaNex.MX9000;
-
 namespace DrasaNex
 {
     public partial class frmMXSuperUser : Form
