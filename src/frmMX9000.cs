@@ -1165,11 +1165,11 @@ namespace DrasaNex
 
             updateSettingsStatus(StatusType.DISCONNECTED);
 
+            lockButtons();
             openButton.Enabled = true;
             refreshButton.Enabled = true;
             closeButton.Enabled = false;
             offlineButton.Enabled = true;
-            lockButtons();
         }
 
         /// <summary>
@@ -1182,17 +1182,17 @@ namespace DrasaNex
             {
                 offlineButton.Text = "Online";
                 comStatus.Text = "Offline Mode";
-                comList.Enabled = closeButton.Enabled = openButton.Enabled = refreshButton.Enabled = false;
                 unlockButtons();
+                comList.Enabled = closeButton.Enabled = openButton.Enabled = refreshButton.Enabled = false;
             }
             else
             {
                 offlineButton.Text = "Offline";
                 fillcombox();
                 comStatus.Text = "No COM Port Open";
-                comList.Enabled = openButton.Enabled = refreshButton.Enabled = true;
-                closeButton.Enabled = false;
                 lockButtons();
+                comList.Enabled = openButton.Enabled = refreshButton.Enabled = offlineButton.Enabled = true;
+                closeButton.Enabled = false;
             }
         }
 
