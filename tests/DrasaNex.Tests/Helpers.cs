@@ -154,6 +154,14 @@ namespace DrasaNex.Tests
             return opened;
         }
 
+        /// <summary>Waits for the window's first poll and returns Live Data A.</summary>
+        public static ListView FirstPoll(frmMX9000 mx9000)
+        {
+            ListView liveA = Get<ListView>(mx9000, "displayValuesViewA");
+            PumpUntil(() => liveA.Items[0].SubItems[1].Text != "--");
+            return liveA;
+        }
+
         /// <summary>Reads one address back from the MX9000 stand-in through the window's GET.</summary>
         public static string Read(frmMX9000 mx9000, MX9000GetAddress address)
         {

@@ -49,9 +49,8 @@ namespace DrasaNex.Tests
             using (Session session = new Session())
             {
                 frmMX9000 mx9000 = session.OpenMX9000();
-                ListView liveA = UI.Get<ListView>(mx9000, "displayValuesViewA");
+                ListView liveA = UI.FirstPoll(mx9000);
                 ListView liveB = UI.Get<ListView>(mx9000, "displayValuesViewB");
-                UI.PumpUntil(() => liveA.Items[0].SubItems[1].Text != "--");
 
                 Assert.Equal("1500.00", liveA.Items[0].SubItems[1].Text);
                 Assert.Equal("gal/minute", liveA.Items[0].SubItems[2].Text);
@@ -69,8 +68,7 @@ namespace DrasaNex.Tests
             using (Session session = new Session())
             {
                 frmMX9000 mx9000 = session.OpenMX9000();
-                ListView liveA = UI.Get<ListView>(mx9000, "displayValuesViewA");
-                UI.PumpUntil(() => liveA.Items[0].SubItems[1].Text != "--");
+                ListView liveA = UI.FirstPoll(mx9000);
 
                 UI.Get<TextBox>(mx9000, "kFactorAValue").Text = "2.5";
                 UI.Get<NumericUpDown>(mx9000, "gateANum").Value = 2.5m;
@@ -113,8 +111,7 @@ namespace DrasaNex.Tests
             using (Session session = new Session())
             {
                 frmMX9000 mx9000 = session.OpenMX9000();
-                ListView liveA = UI.Get<ListView>(mx9000, "displayValuesViewA");
-                UI.PumpUntil(() => liveA.Items[0].SubItems[1].Text != "--");
+                ListView liveA = UI.FirstPoll(mx9000);
 
                 UI.Get<ComboBox>(mx9000, "ColorComboBox").SelectedIndex = 1;
                 UI.Get<ComboBox>(mx9000, "Limit1ColorComboBox").SelectedIndex = 2;
@@ -139,8 +136,7 @@ namespace DrasaNex.Tests
             using (Session session = new Session())
             {
                 frmMX9000 mx9000 = session.OpenMX9000();
-                ListView liveA = UI.Get<ListView>(mx9000, "displayValuesViewA");
-                UI.PumpUntil(() => liveA.Items[0].SubItems[1].Text != "--");
+                ListView liveA = UI.FirstPoll(mx9000);
 
                 UI.Get<TextBox>(mx9000, "loggingPath").Text = folder;
                 UI.Get<NumericUpDown>(mx9000, "loggingIntervalVal").Value = 1;
