@@ -74,6 +74,33 @@ namespace DrasaNex.Tests
         }
 
         [Fact]
+        public void CalibrationOnChannelBForcesTheMilliampEndsAndClosingMidwayReleasesThem()
+        {
+            using (Session session = new Session())
+            {
+                frmFIP fip = session.OpenFIP();
+                frmFIP_calibration wizard = UI.Menu<frmFIP_calibration>(fip, "outputCalibrationToolStripMenuItem");
+                Button next = UI.Get<Button>(wizard, "nextButton");
+
+                UI.Get<RadioButton>(wizard, "channelB").Checked = true;
+                next.PerformClick();
+                next.PerformClick();
+                Assert.Equal("mA", UI.Text(wizard, "observedUnits"));
+                Assert.Equal("4", UI.Read(fip, FIP_parsefield.PF_FORCED_OUTPUT_CHANNEL1));
+
+                UI.Get<TextBox>(wizard, "enteredReadout").Text = "4.1";
+                next.PerformClick();
+                Assert.Equal("20", UI.Read(fip, FIP_parsefield.PF_FORCED_OUTPUT_CHANNEL1));
+                Assert.Equal("4.1", UI.Read(fip, FIP_parsefield.PF_CAL_LOW_READING_CH1));
+
+                wizard.Close();
+                Assert.Equal("-1", UI.Read(fip, FIP_parsefield.PF_FORCED_OUTPUT_CHANNEL1));
+                Assert.Equal("0", UI.Read(fip, FIP_parsefield.PF_CAL_HIGH_READING_CH1));
+                Assert.Equal("0", UI.Read(fip, FIP_parsefield.PF_OVERRIDE_CALIBRATION_CONSTANTS));
+            }
+        }
+
+        [Fact]
         public void LinearizationTableReadsWritesAnEditedRowAndClearsASelectedRow()
         {
             using (Session session = new Session())
