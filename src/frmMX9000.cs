@@ -400,7 +400,7 @@ namespace DrasaNex
                             // success either way.
                             if (addr < 256 && addr > 0)
                             {
-                                getData[addr] = match.Groups[2].Value;
+                                getData[addr] = match.Groups[2].Value.TrimEnd('\r');
                             }
                         }
                         this.curCommand = SerialCommand.NONE;

@@ -166,7 +166,7 @@ namespace DrasaNex.Tests
         public static string Read(frmMX9000 mx9000, MX9000GetAddress address)
         {
             mx9000.sendGetCommand(address);
-            return mx9000.getData[(int)address].Trim();
+            return mx9000.getData[(int)address];
         }
 
         public static string Read(frmFIP fip, FIP_parsefield field)

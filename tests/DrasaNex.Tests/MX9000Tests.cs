@@ -200,7 +200,7 @@ namespace DrasaNex.Tests
                 frmLinearization table = UI.Menu<frmLinearization>(mx9000, "linearziationToolStripMenuItem");
                 ListView rows = UI.Get<ListView>(table, "displayValues");
                 Assert.Equal(2, rows.Items.Count);
-                Assert.Equal(new[] { "2", "51", "2" }, rows.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text.Trim()));
+                Assert.Equal(new[] { "2", "51", "2" }, rows.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 
                 UI.Get<NumericUpDown>(table, "selectedIndex").Value = 3;
                 UI.Get<NumericUpDown>(table, "kFactor").Value = 60;
