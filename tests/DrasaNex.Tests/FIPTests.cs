@@ -8,7 +8,7 @@ namespace DrasaNex.Tests
     public class FIPTests
     {
         [Fact]
-        public void MainOpensTheFIPWindowConnectedAndPollsTheFlowRate()
+        public void MainOpensTheFIPWindowConnectedPollsTheFlowRateAndClosingClosesItsDialogs()
         {
             using (Session session = new Session())
             {
@@ -21,6 +21,11 @@ namespace DrasaNex.Tests
                 UI.PumpUntil(() => UI.Text(fip, "flowRate") != "");
                 Assert.Equal("18.000", UI.Text(fip, "flowRate"));
                 Assert.Equal("OK", UI.Get<ToolStripTextBox>(fip, "status").Text);
+
+                frmFIP_lintable table = UI.Menu<frmFIP_lintable>(fip, "linearizationTableToolStripMenuItem");
+                fip.Close();
+                Assert.True(table.IsDisposed);
+                Assert.False(fip.serialPort.IsOpen);
             }
         }
 
