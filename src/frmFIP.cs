@@ -27,9 +27,7 @@ namespace DrasaNex.FIP
 
         public SerialPort serialPort;
         public ArrayList FormList = new ArrayList();
-        public StatusType deviceStatus = StatusType.DISCONNECTED;
         private delegate void StringDelegate(String s);
-        private Thread reader;
         private bool serialReaderEnabled = false;
         private SerialCommand curCommand;
 
@@ -86,7 +84,7 @@ namespace DrasaNex.FIP
                     comStatus.Text = this.serialPort.PortName + " Open";
 
                     serialReaderEnabled = true;
-                    this.reader = new Thread(SerialReader);
+                    Thread reader = new Thread(SerialReader);
                     reader.IsBackground = true;
                     reader.Start();
 
@@ -247,15 +245,24 @@ namespace DrasaNex.FIP
             return result;
         }
 
-        public bool sendSetCommand(FIP_parsefield field, decimal value)
+        /// <summary>
+        /// Sends with the one-second timeout every FIP command uses; a failure is shown in the
+        /// status bar.
+        /// </summary>
+        private bool sendCommandOrReport(SerialCommand cmd, string cmdstring, string failure)
         {
-            string cmdstring = String.Format("SET {0} {1}", (int)field, value);
-            bool success = SendCommand(SerialCommand.FI_SET, cmdstring, 1000);
+            bool success = SendCommand(cmd, cmdstring, 1000);
             if (!success)
             {
-                currentStatusLabel.Text = String.Format("Failed - Could not set '{0}' to '{1}'", field, value);
+                currentStatusLabel.Text = failure;
             }
             return success;
+        }
+
+        public bool sendSetCommand(FIP_parsefield field, decimal value)
+        {
+            return sendCommandOrReport(SerialCommand.FI_SET, String.Format("SET {0} {1}", (int)field, value),
+                String.Format("Failed - Could not set '{0}' to '{1}'", field, value));
         }
 
         /// <summary>
@@ -263,12 +270,8 @@ namespace DrasaNex.FIP
         /// </summary>
         public bool sendGetCommand(FIP_parsefield field)
         {
-            bool success = SendCommand(SerialCommand.FI_GET, String.Format("GET {0}", (int)field), 1000);
-            if (!success)
-            {
-                currentStatusLabel.Text = String.Format("Failed - Could not get '{0}'", field);
-            }
-            return success;
+            return sendCommandOrReport(SerialCommand.FI_GET, String.Format("GET {0}", (int)field),
+                String.Format("Failed - Could not get '{0}'", field));
         }
 
         public string getParam(FIP_parsefield field)
@@ -278,12 +281,8 @@ namespace DrasaNex.FIP
 
         public bool sendGetLTCommand(int index)
         {
-            bool success = SendCommand(SerialCommand.FI_GETLT, String.Format("GETLT {0}", index), 1000);
-            if (!success)
-            {
-                currentStatusLabel.Text = String.Format("Failed - Could not get table row {0}", index);
-            }
-            return success;
+            return sendCommandOrReport(SerialCommand.FI_GETLT, String.Format("GETLT {0}", index),
+                String.Format("Failed - Could not get table row {0}", index));
         }
 
         /// <summary>
@@ -291,12 +290,8 @@ namespace DrasaNex.FIP
         /// </summary>
         public bool sendSetLTCommand(int index, string frequency, string kFactor)
         {
-            bool success = SendCommand(SerialCommand.FI_SETLT, String.Format("SETLT {0} {1} {2}", index, frequency, kFactor), 1000);
-            if (!success)
-            {
-                currentStatusLabel.Text = String.Format("Failed - Could not set table row {0}", index);
-            }
-            return success;
+            return sendCommandOrReport(SerialCommand.FI_SETLT, String.Format("SETLT {0} {1} {2}", index, frequency, kFactor),
+                String.Format("Failed - Could not set table row {0}", index));
         }
 
         /// <summary>
@@ -311,7 +306,6 @@ namespace DrasaNex.FIP
 
         public void updateSettingsStatus(StatusType type)
         {
-            deviceStatus = type;
             status.Text = statusText[(int)type];
             status.BackColor = statusColor[(int)type];
         }

@@ -130,14 +130,7 @@ namespace DrasaNex.Tests
 
         public static T Get<T>(object owner, string field)
         {
-            Type type = owner.GetType();
-            FieldInfo info = null;
-            while (info == null && type != null)
-            {
-                info = type.GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                type = type.BaseType;
-            }
-            return (T)info.GetValue(owner);
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
         }
 
         public static string Text(Form form, string control)
