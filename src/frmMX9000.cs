@@ -158,7 +158,7 @@ namespace DrasaNex
 
             if (port != null)
             {
-                fillcombox();
+                fillcombox(comList);
                 comList.Text = port;
                 currentStatusLabel.Text = "Connecting..";
                 openButton_Click(this, null); // if it fails, it will allow the user to try again
@@ -174,7 +174,7 @@ namespace DrasaNex
             this.versionGetCommandPattern = new Regex(pattern2);
         }
 
-        private void fillcombox()
+        internal static void fillcombox(ComboBox comList)
         {
             ArrayList portlist = new ArrayList();
             string[] ss = frmMain.GetPortNames();
@@ -1085,7 +1085,7 @@ namespace DrasaNex
 
         private void refreshButton_Click(object sender, EventArgs e)
         {
-            fillcombox();
+            fillcombox(comList);
         }
 
         /// <summary>
@@ -1188,7 +1188,7 @@ namespace DrasaNex
             else
             {
                 offlineButton.Text = "Offline";
-                fillcombox();
+                fillcombox(comList);
                 comStatus.Text = "No COM Port Open";
                 lockButtons();
                 comList.Enabled = openButton.Enabled = refreshButton.Enabled = offlineButton.Enabled = true;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -22,25 +21,12 @@ namespace DrasaNex
         {
             InitializeComponent();
             this.Icon = Properties.Resources.awicon;
-            fillcombox();
+            frmMX9000.fillcombox(comList);
         }
 
         public static string[] GetPortNames()
         {
             return SerialPort.GetPortNames();
-        }
-
-        private void fillcombox()
-        {
-            ArrayList portlist = new ArrayList(GetPortNames());
-            portlist.Sort(new ComboBoxComparer(true));
-
-            comList.Items.Clear();
-            comList.Items.AddRange(portlist.ToArray());
-            if (comList.Items.Count > 0)
-            {
-                comList.SelectedIndex = 0;
-            }
         }
 
         /// <summary>
