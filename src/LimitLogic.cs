@@ -130,7 +130,7 @@ namespace DrasaNex
             LimitSubType output = LimitSubType.RateA;
             // Only indices 0-9 map onto LimitSubType. An index of -1 (nothing selected) or 10 and
             // up falls back to RateA.
-            if(SecondarySelector.SelectedIndex < 10)
+            if(SecondarySelector.SelectedIndex >= 0 && SecondarySelector.SelectedIndex < 10)
             {
                 output =  (LimitSubType) SecondarySelector.SelectedIndex;
             }

@@ -120,8 +120,11 @@ namespace DrasaNex
             if (isLogOpen)
             {
                 AppendToLog("=~=~=~=~=~=~=~=~=~=~=~= FenleTec Toolkit Log Ended:    " + DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss") + " =~=~=~=~=~=~=~=~=~=~=~=", false);
-                log.Close();
-                log.Dispose();
+                if (log != null)
+                {
+                    log.Close();
+                    log.Dispose();
+                }
                 isLogOpen = false;
             }
         }
@@ -131,8 +134,11 @@ namespace DrasaNex
             {
                 if (endMarker)
                     AppendToLog("=~=~=~=~=~=~=~=~=~=~=~= FenleTec Toolkit Log Ended:    " + DateTime.Now.ToString("yyyy.MM.dd HH:mm:ss") + " =~=~=~=~=~=~=~=~=~=~=~=", false);
-                log.Close();
-                log.Dispose();
+                if (log != null)
+                {
+                    log.Close();
+                    log.Dispose();
+                }
                 isLogOpen = false;
             }
         }

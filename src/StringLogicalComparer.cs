@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Numerics;
 
 namespace DrasaNex
 {
@@ -119,9 +120,9 @@ namespace DrasaNex
                 /// Otherwise compare its ascii value.
                 if (char.IsDigit(space1[0]) && char.IsDigit(space2[0]))
                 {
-                    // A digit run above int.MaxValue makes int.Parse throw OverflowException.
-                    int thisNumericChunk = int.Parse(str1);
-                    int thatNumericChunk = int.Parse(str2);
+                    // BigInteger takes digit runs of any length, such as long serial numbers.
+                    BigInteger thisNumericChunk = BigInteger.Parse(str1);
+                    BigInteger thatNumericChunk = BigInteger.Parse(str2);
                     result = thisNumericChunk.CompareTo(thatNumericChunk);
                 }
                 else

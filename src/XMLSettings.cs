@@ -154,6 +154,7 @@ namespace DrasaNex
             catch
             {
                 // Any failure is reported only as false, and the exception is dropped.
+                Dispose();
                 return false;
             }
         }
@@ -166,15 +167,26 @@ namespace DrasaNex
         {
             try
             {
-                // The whole document, declaration included, is written after the existing bytes.
-                // Nothing is merged.
-                XMLFileStream = new FileStream(path, FileMode.Append, FileAccess.Write);
-                doc.Save(XMLFileStream);
+                // The elements under this document's root are added to the root of the existing
+                // file, which is then written again. A missing or empty file gets this document.
+                XMLFileStream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+                XmlDocument existing = doc;
+                if (XMLFileStream.Length > 0)
+                {
+                    existing = new XmlDocument();
+                    existing.XmlResolver = null;
+                    existing.Load(XMLFileStream);
+                    foreach (XmlNode node in doc.DocumentElement.ChildNodes)
+                        existing.DocumentElement.AppendChild(existing.ImportNode(node, true));
+                    XMLFileStream.SetLength(0);
+                }
+                existing.Save(XMLFileStream);
                 XMLFileStream.Close(); XMLFileStream.Dispose();
                 return true;
             }
             catch
             {
+                Dispose();
                 return false;
             }
         }
@@ -198,6 +210,7 @@ namespace DrasaNex
             }
             catch
             {
+                Dispose();
                 return false;
             }
         }
@@ -211,8 +224,8 @@ namespace DrasaNex
 
 
         /// <summary>
-        /// Save, append and load close their stream on success. This closes a stream left open when
-        /// one of them failed partway.
+        /// Closes the stream of the last save, append or load. Each of them already closes it,
+        /// whether it succeeds or fails partway.
         /// </summary>
         public void Dispose()
         {

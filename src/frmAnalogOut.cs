@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
@@ -92,9 +93,10 @@ namespace DrasaNex
                 if (Int32.TryParse(parentForm.getData[101], out selectedOption))
                 {
                     // Setting SelectedIndex raises SelectedIndexChanged, which already runs
-                    // updateView and a full value read, so the calls below repeat that work. A
-                    // value outside the item list throws here.
-                    outputTypeSelector.SelectedIndex = selectedOption;
+                    // updateView and a full value read, so the calls below repeat that work. The
+                    // disabled mode selects the "Disabled" entry, which is not at its enum number;
+                    // any other value outside the item list throws here.
+                    outputTypeSelector.SelectedIndex = selectedOption == (int)AnalogOutputLogic.AnalogOutputType.AnalogDisable ? outputTypeSelector.Items.IndexOf("Disabled") : selectedOption;
                     selectedType = (AnalogOutputLogic.AnalogOutputType)selectedOption;
                 }
             }
@@ -122,7 +124,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogFixed:
                     if (parentForm.sendGetCommand(MX9000GetAddress.FixedMaOutput))
                     {
-                        if (decimal.TryParse(parentForm.getData[102], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[102], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             // Assigning a NumericUpDown Value outside its 0 to 1000000 range
                             // throws, so an out-of-range device value is not clamped here.
@@ -136,7 +138,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogRateA:
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowRate))
                     {
-                        if (decimal.TryParse(parentForm.getData[105], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[105], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -144,7 +146,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowRate))
                     {
-                        if (decimal.TryParse(parentForm.getData[103], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[103], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -152,7 +154,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowrateMaOutput))
                     {
-                        if (decimal.TryParse(parentForm.getData[106], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[106], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -160,7 +162,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowrateMaOutput))
                     {
-                        if (decimal.TryParse(parentForm.getData[104], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[104], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input4.Value = convertedValue;
                         }
@@ -172,7 +174,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogTotalA:
                     if (parentForm.sendGetCommand(MX9000GetAddress.TotalMilliAmps))
                     {
-                        if (decimal.TryParse(parentForm.getData[111], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[111], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -180,7 +182,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogTotal))
                     {
-                        if (decimal.TryParse(parentForm.getData[112], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[112], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -188,7 +190,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogTotal))
                     {
-                        if (decimal.TryParse(parentForm.getData[113], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[113], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -198,7 +200,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogGrandTotalA:
                     if (parentForm.sendGetCommand(MX9000GetAddress.GrandTotalMilliAmps))
                     {
-                        if (decimal.TryParse(parentForm.getData[117], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[117], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -206,7 +208,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogGrandTotal))
                     {
-                        if (decimal.TryParse(parentForm.getData[118], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[118], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -214,7 +216,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogGrandTotal))
                     {
-                        if (decimal.TryParse(parentForm.getData[119], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[119], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -224,7 +226,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogRateB:
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowRate2))
                     {
-                        if (decimal.TryParse(parentForm.getData[109], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[109], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -232,7 +234,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowRate2))
                     {
-                        if (decimal.TryParse(parentForm.getData[107], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[107], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -240,7 +242,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowrateMaOutput2))
                     {
-                        if (decimal.TryParse(parentForm.getData[110], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[110], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -248,7 +250,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowrateMaOutput2))
                     {
-                        if (decimal.TryParse(parentForm.getData[108], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[108], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input4.Value = convertedValue;
                         }
@@ -258,7 +260,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogTotalB:
                     if (parentForm.sendGetCommand(MX9000GetAddress.TotalMilliAmps2))
                     {
-                        if (decimal.TryParse(parentForm.getData[114], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[114], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -266,7 +268,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogTotal2))
                     {
-                        if (decimal.TryParse(parentForm.getData[115], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[115], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -274,7 +276,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogTotal2))
                     {
-                        if (decimal.TryParse(parentForm.getData[116], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[116], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -284,7 +286,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogGrandTotalB:
                     if (parentForm.sendGetCommand(MX9000GetAddress.GrandTotalMilliAmps2))
                     {
-                        if (decimal.TryParse(parentForm.getData[120], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[120], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -292,7 +294,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogGrandTotal2))
                     {
-                        if (decimal.TryParse(parentForm.getData[121], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[121], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -300,7 +302,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogGrandTotal2))
                     {
-                        if (decimal.TryParse(parentForm.getData[122], out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[122], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -318,16 +320,15 @@ namespace DrasaNex
         }
 
         /// <summary>
-        /// Writes the fields for the chosen type, then the mode itself. Returns true only for the
-        /// seven types with fields; the mode is written even when false is returned, and the dialog
-        /// then stays open.
+        /// Writes the fields for the chosen type, then the mode itself. Returns true for the seven
+        /// types with fields and for AnalogDisable, which has none, so the dialog then closes.
         /// </summary>
         private bool setAnalogOutputType(AnalogOutputLogic.AnalogOutputType type)
         {
             bool success = false;
 
-            // sendSetCommand results are ignored, so success means only that the type had fields
-            // to send, not that the instrument accepted them.
+            // sendSetCommand results are ignored, so success means only that the type is known,
+            // not that the instrument accepted its fields.
             switch (type)
             {
                 case AnalogOutputLogic.AnalogOutputType.AnalogFixed:
@@ -377,6 +378,9 @@ namespace DrasaNex
                     parentForm.sendSetCommand(MX9000SetAddress.GrandTotalMilliAmps2, input1.Value);
                     parentForm.sendSetCommand(MX9000SetAddress.MaxTotal_AnalogGrandTotal2, input2.Value);
                     parentForm.sendSetCommand(MX9000SetAddress.MaxTotalMa_AnalogGrandTotal2, input3.Value);
+                    break;
+                case AnalogOutputLogic.AnalogOutputType.AnalogDisable:
+                    success = true;
                     break;
             }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -25,10 +26,10 @@ namespace DrasaNex
             if (parentForm.sendGetCommand(MX9000GetAddress.CustomRateUnitValue))
             {
                 double value;
-                if (double.TryParse(parentForm.getData[38], out value))
+                if (double.TryParse(parentForm.getData[38], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                 {
-                    // Both parse and ToString use the current culture, so the decimal separator
-                    // shown follows the user's locale.
+                    // The device's value is read in the invariant culture and shown in the current
+                    // one, so the decimal separator shown follows the user's locale.
                     ratePerGallonValue.Text = value.ToString();
                 }
             }
@@ -47,8 +48,8 @@ namespace DrasaNex
             // Empty or non-numeric text fails here: the box turns red and the form stays open.
             if (double.TryParse(ratePerGallonValue.Text, out value))
             {
-                // The value is sent as text in the current culture's format.
-                parentForm.sendSetCommand(MX9000SetAddress.CustomRateUnitValue, value.ToString());
+                // The value is typed in the current culture and sent in the invariant one.
+                parentForm.sendSetCommand(MX9000SetAddress.CustomRateUnitValue, value.ToString(CultureInfo.InvariantCulture));
                 ratePerGallonValue.BackColor = Color.Empty;
             }
             else

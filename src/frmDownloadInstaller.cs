@@ -72,7 +72,7 @@ namespace DrasaNex
             if (!IsDisposed)
             {
                 this.Invoke(new StringDelegate(setStatusText), "Installer Download Completed");
-                this.Invoke(new BoolDelegate(downloadCompleted), args.Cancelled);
+                this.Invoke(new BoolDelegate(downloadCompleted), args.Cancelled || args.Error != null);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections;
 using System.Drawing;
 using System.IO.Ports;
@@ -194,7 +195,7 @@ namespace DrasaNex.FIP
                 int index;
                 decimal frequency, kFactor;
                 if (match.Success && int.TryParse(match.Groups[1].Value, out index) &&
-                    decimal.TryParse(match.Groups[2].Value, out frequency) && decimal.TryParse(match.Groups[3].Value, out kFactor))
+                    decimal.TryParse(match.Groups[2].Value, NumberStyles.Number, CultureInfo.InvariantCulture, out frequency) && decimal.TryParse(match.Groups[3].Value, NumberStyles.Number, CultureInfo.InvariantCulture, out kFactor))
                 {
                     foreach (Form f in FormList)
                     {
@@ -261,7 +262,7 @@ namespace DrasaNex.FIP
 
         public bool sendSetCommand(FIP_parsefield field, decimal value)
         {
-            return sendCommandOrReport(SerialCommand.FI_SET, String.Format("SET {0} {1}", (int)field, value),
+            return sendCommandOrReport(SerialCommand.FI_SET, String.Format(CultureInfo.InvariantCulture, "SET {0} {1}", (int)field, value),
                 String.Format("Failed - Could not set '{0}' to '{1}'", field, value));
         }
 

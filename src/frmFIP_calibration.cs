@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using DrasaNex.FIP;
 using System.ComponentModel;
@@ -217,6 +218,7 @@ namespace DrasaNex
                     {
                         if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_LOW_READING_CH0, tmp))
                         {
+                            enteredReadout.Clear();
                             next_state = calibration_states.HIGH_CHANNELA;
                             // Recursion forces the high output right away, with no extra click
                             // between accepting the low reading and forcing the high point.
@@ -244,8 +246,8 @@ namespace DrasaNex
                 case calibration_states.SET_HIGH_CHANNELA:
                     this_state = calibration_states.SET_HIGH_CHANNELA;
 
-                    // enteredReadout is not cleared after the low step. If it still holds the low
-                    // value when Next is pressed, that value is sent as the high reading.
+                    // enteredReadout was cleared after the low step, so Next sends nothing here until
+                    // the high reading is typed.
                     if (decimal.TryParse(enteredReadout.Text, out tmp))
                     {
                         if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_HIGH_READING_CH0, tmp))
@@ -328,6 +330,7 @@ namespace DrasaNex
                     {
                         if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_LOW_READING_CH1, tmp))
                         {
+                            enteredReadout.Clear();
                             next_state = calibration_states.HIGH_CHANNELB;
                             retstate = calibrationMachine();
                         }
@@ -467,7 +470,7 @@ namespace DrasaNex
                 readout_val = parentForm.getParam(FIP_parsefield.PF_OUTPUT_VALUE_CHANNEL1);
             }
 
-            if (decimal.TryParse(readout_val, out tmp))
+            if (decimal.TryParse(readout_val, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
             {
                 channelReadout.Text = tmp.ToString("N3");
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DrasaNex.FIP;
@@ -158,7 +159,7 @@ namespace DrasaNex
         {
             readlintablebtn.Enabled =setlintablebtn.Enabled = false;
             updateTable();
-            readlintablebtn.Enabled =setlintablebtn.Enabled = true;
+            readlintablebtn.Enabled =setlintablebtn.Enabled = enableLinTable.Checked;
 
         }
 
@@ -197,11 +198,11 @@ namespace DrasaNex
                     && decimal.TryParse(row.Cells[1].Value.ToString(),out f))
                 {
                     // A frequency of zero or below clears the row, so zero-filled rows go out as
-                    // -1/-1. The strings are sent as typed, not the parsed decimals.
+                    // -1/-1. The parsed values are sent in the invariant culture.
                     if (k > 0)
                     {
                         parentForm.updateSettingsStatus(frmFIP.StatusType.SAVING);
-                        if (parentForm.sendSetLTCommand(i, row.Cells[2].Value.ToString(), row.Cells[1].Value.ToString()))
+                        if (parentForm.sendSetLTCommand(i, k.ToString(CultureInfo.InvariantCulture), f.ToString(CultureInfo.InvariantCulture)))
                         {
                             parentForm.updateSettingsStatus(frmFIP.StatusType.SAVED);
                         }

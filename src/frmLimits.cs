@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Drawing;
@@ -172,7 +173,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitCycleOutput:   // cycle vol
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1CycleVolumeTypeOutput))
                     {
-                        if (decimal.TryParse(parentForm.getData[56], out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[56], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             // Values at or above LIMIT_MAX_VALUE are not copied into the box, so
                             // the designer default of 1.0 stays. A value that does not parse turns
@@ -190,7 +191,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitRate:
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1RateValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[52], out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[52], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit1_Num1.Value = correctedValue;
@@ -202,7 +203,7 @@ namespace DrasaNex
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1Margin))
                     {
-                        if (decimal.TryParse(parentForm.getData[53], out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[53], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit1_Num2.Value = correctedValue;
@@ -216,7 +217,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitTotal:   // total
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1TotalValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[54], out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[54], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit1_Num1.Value = correctedValue;
@@ -230,7 +231,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitGrandTotal:   // gtotal
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1GrandTotalValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[55], out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[55], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit1_Num1.Value = correctedValue;
@@ -295,7 +296,7 @@ namespace DrasaNex
                     {
                         // The Limit 2 results are stored in getData slots 57 to 63, in the same
                         // order that Limit 1 uses slots 50 to 56.
-                        if(decimal.TryParse(parentForm.getData[63], out correctedValue))
+                        if(decimal.TryParse(parentForm.getData[63], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if(correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num1.Value = correctedValue;
@@ -309,7 +310,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitRate:   // rate
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2RateValue))
                     {                        
-                        if(decimal.TryParse(parentForm.getData[59], out correctedValue))
+                        if(decimal.TryParse(parentForm.getData[59], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num1.Value = correctedValue;
@@ -321,7 +322,7 @@ namespace DrasaNex
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2Margin))
                     {
-                       if(decimal.TryParse(parentForm.getData[60],out correctedValue))
+                       if(decimal.TryParse(parentForm.getData[60], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num2.Value = correctedValue;
@@ -335,7 +336,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitTotal:   // total
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2TotalValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[61], out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[61], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num1.Value = correctedValue;
@@ -349,7 +350,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitGrandTotal:   // gtotal
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2GrandTotalValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[62], out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[62], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num1.Value = correctedValue;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Windows.Forms;
 
@@ -94,7 +95,7 @@ namespace DrasaNex
             // 0, and a negative entry index fails on the array.
             if (entry < lin_table.GetLength(0) && index < lin_table.GetLength(1))
             {
-                if (!decimal.TryParse(lin_table[entry, index], out returnVal))
+                if (!decimal.TryParse(lin_table[entry, index], NumberStyles.Number, CultureInfo.InvariantCulture, out returnVal))
                 {
                     MessageBox.Show("Unexpected value in field.\nIf this message continues, something went really wrong.", "Error");
                 }
@@ -178,8 +179,8 @@ namespace DrasaNex
             bool orderedFreqCorrectly = true, emptyTable = true;
             int lastIndex = 0;
 
-            // Rows whose frequency is 0 count as blank. They do not break the order, but the next
-            // row is compared against 0. For example, 10,0,5 passes.
+            // Rows whose frequency is 0 count as blank. They do not break the order, and the next
+            // row is compared against the last nonzero frequency. For example, 10,0,5 fails.
             decimal lastFrequency = getTableValue(0, 0);
             
             for(int i=0; i<lin_table.GetLength(0); i++)
@@ -196,7 +197,8 @@ namespace DrasaNex
                     lastIndex = i;
                 }
 
-                lastFrequency = getTableValue(i, 0);
+                if (getTableValue(i, 0) != 0)
+                    lastFrequency = getTableValue(i, 0);
             }
 
             orderedFreqCorrectly = emptyTable ? false : orderedFreqCorrectly;

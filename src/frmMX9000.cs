@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Collections;
 using System.ComponentModel;
@@ -227,8 +228,8 @@ namespace DrasaNex
         {
             pollingTimer.Enabled = true;
             closeButton.Enabled = true;
-            offlineButton.Enabled = true;
-            refreshButton.Enabled = true;
+            offlineButton.Enabled = !serialPort.IsOpen;
+            refreshButton.Enabled = !serialPort.IsOpen;
             rateScalingASet.Enabled = true;
             rateScalingBSet.Enabled = true;
             systemSettingsSet.Enabled = true;
@@ -303,6 +304,9 @@ namespace DrasaNex
                             if (read == '\n')
                             {
                                 string s = new_line.ToString();
+                                // Cleared before the line is handled, so a line that makes the
+                                // parser throw is not kept in front of the next one.
+                                new_line = new StringBuilder();
                                 // Removes 8 characters from each ESC '[' onward, so terminal
                                 // control sequences never reach the debug terminal or the parser.
                                 // Each sequence is taken to be exactly that width.
@@ -319,7 +323,6 @@ namespace DrasaNex
                                 // and written there. SendCommand sees changes to it through its
                                 // Application.DoEvents loop.
                                 this.Invoke(new StringDelegate(this.StringParser), new object[] { s });
-                                new_line = new StringBuilder();
                             }
 
                         }
@@ -357,12 +360,15 @@ namespace DrasaNex
                     values[1] = values[1].TrimEnd(new char[] { '\r', '\n'});
                     string[] resString = values[1].Split(',');
 
-                    // The log and header strings are rebuilt on every poll. The logging timer
+                    // The log and header strings are rebuilt on every full poll. The logging timer
                     // writes whatever the last successful poll left in logString.
-                    generateLogString(DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss"), resString);
-                    // The header is built from the raw numeric unit codes, before
-                    // updateFeildsFromPollingData rewrites entries 10 to 13 into text.
-                    generateHeaderString(resString);
+                    if (resString.Length == 23)
+                    {
+                        generateLogString(DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss"), resString);
+                        // The header is built from the raw numeric unit codes, before
+                        // updateFeildsFromPollingData rewrites entries 10 to 13 into text.
+                        generateHeaderString(resString);
+                    }
 
                     if (!updateFeildsFromPollingData(resString))
                     {
@@ -518,7 +524,7 @@ namespace DrasaNex
 
         public bool sendSetCommand(MX9000SetAddress addr, decimal value)
         {
-            return sendSetCommand(addr, value.ToString());
+            return sendSetCommand(addr, value.ToString(CultureInfo.InvariantCulture));
         }
 
         public bool sendSetCommand(MX9000SetAddress addr, int value)
@@ -754,7 +760,7 @@ namespace DrasaNex
                 {
                     // Convert.ToDecimal throws if the device sends a non-numeric gate time.
                     // Assigning outside gateANum's Minimum and Maximum also throws.
-                    gateANum.Value = Convert.ToDecimal(values[8]);
+                    gateANum.Value = Convert.ToDecimal(values[8], CultureInfo.InvariantCulture);
                     kFactorAValue.Text = values[6];
                     unitsACombo.Text = values[14];
 
@@ -786,7 +792,7 @@ namespace DrasaNex
                 }
                 else
                 {
-                    if (gateANum.Value != Convert.ToDecimal(values[8]) || kFactorAValue.Text != values[6] || unitsACombo.Text != values[14] ||
+                    if (gateANum.Value != Convert.ToDecimal(values[8], CultureInfo.InvariantCulture) || kFactorAValue.Text != values[6] || unitsACombo.Text != values[14] ||
                         TimeBaseA.SelectedIndex != rateUnitSTimeBase || RateUnitsA.SelectedIndex != rateUnitSRateUnitsSelected)
                     {
                         unsaved = true;
@@ -801,7 +807,7 @@ namespace DrasaNex
 
                 if (updateBDispVars)
                 {
-                    gateBNum.Value = Convert.ToDecimal(values[9]);
+                    gateBNum.Value = Convert.ToDecimal(values[9], CultureInfo.InvariantCulture);
                     kFactorBValue.Text = values[7];
                     unitsBCombo.Text = values[15];
 
@@ -830,7 +836,7 @@ namespace DrasaNex
                 }
                 else
                 {
-                    if (gateBNum.Value != Convert.ToDecimal(values[9]) || kFactorBValue.Text != values[7] || unitsBCombo.Text != values[15] ||
+                    if (gateBNum.Value != Convert.ToDecimal(values[9], CultureInfo.InvariantCulture) || kFactorBValue.Text != values[7] || unitsBCombo.Text != values[15] ||
                         TimeBaseB.SelectedIndex != rateUnitSTimeBase2 || RateUnitsB.SelectedIndex != rateUnitSRateUnitsSelected2)
                     {
                         unsaved = true;
@@ -1550,9 +1556,9 @@ namespace DrasaNex
             currentStatusLabel.Text = "Setting Rate/Scaling A Settings... ";
             decimal kFactorRate;
 
-            if (decimal.TryParse(kFactorAValue.Text, out kFactorRate))
+            if (decimal.TryParse(kFactorAValue.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out kFactorRate))
             {
-                if (sendSetCommand(MX9000SetAddress.kFactorRate, kFactorRate.ToString()))
+                if (sendSetCommand(MX9000SetAddress.kFactorRate, kFactorRate))
                 {
                     currentStatusLabel.Text = "Set kFactorRate A";
                 }
@@ -1630,9 +1636,9 @@ namespace DrasaNex
             
             decimal kFactorRate;
 
-            if (decimal.TryParse(kFactorBValue.Text, out kFactorRate))
+            if (decimal.TryParse(kFactorBValue.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out kFactorRate))
             {
-                if (sendSetCommand(MX9000SetAddress.kFactorRate2, kFactorRate.ToString()))
+                if (sendSetCommand(MX9000SetAddress.kFactorRate2, kFactorRate))
                 {
                     currentStatusLabel.Text = "Set kFactorRate B";
                 }

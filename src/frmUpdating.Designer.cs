@@ -121,6 +121,8 @@ namespace DrasaNex
                         System.Net.HttpWebResponse httpResponse = (System.Net.HttpWebResponse)httpReq.GetResponse();
                         System.IO.StreamReader sr = new System.IO.StreamReader(httpResponse.GetResponseStream());
                         string sourceText = sr.ReadToEnd();
+                        sr.Close();
+                        httpResponse.Close();
                         System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(@"<a href="".*"">(?<name>.*)</a>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                         System.Text.RegularExpressions.MatchCollection matches = regex.Matches(sourceText);
                         if (matches.Count > 0)
@@ -151,6 +153,7 @@ namespace DrasaNex
                 catch {
                 }
 
+                Testpingsender.Dispose();
                 return retVal;
             }
         }

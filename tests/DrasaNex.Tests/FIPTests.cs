@@ -60,6 +60,14 @@ namespace DrasaNex.Tests
                 Assert.Equal("Channel A Calibration - High", step.Text);
                 Assert.Equal("5", UI.Read(fip, FIP_parsefield.PF_FORCED_OUTPUT_CHANNEL0));
 
+                // A second Next before the high reading is typed sends nothing.
+                using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
+                {
+                    next.PerformClick();
+                    Assert.Empty(answer.Texts);
+                }
+                Assert.Equal("0", UI.Read(fip, FIP_parsefield.PF_CAL_HIGH_READING_CH0));
+
                 reading.Text = "5.02";
                 using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
                 {
@@ -97,6 +105,8 @@ namespace DrasaNex.Tests
                 next.PerformClick();
                 Assert.Equal("20", UI.Read(fip, FIP_parsefield.PF_FORCED_OUTPUT_CHANNEL1));
                 Assert.Equal("4.1", UI.Read(fip, FIP_parsefield.PF_CAL_LOW_READING_CH1));
+                using (new MessageBoxAnswer(DialogResult.OK))
+                    next.PerformClick();
 
                 wizard.Close();
                 Assert.Equal("-1", UI.Read(fip, FIP_parsefield.PF_FORCED_OUTPUT_CHANNEL1));

@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -181,6 +183,14 @@ namespace DrasaNex.Tests
                 Assert.Equal(150m, decimal.Parse(UI.Read(mx9000, MX9000GetAddress.MaxFlowRate)));
                 Assert.Equal("1", UI.Read(mx9000, MX9000GetAddress.AnalogOutPutMode));
 
+                analog = UI.Menu<frmAnalogOut>(mx9000, "analogOutToolStripMenuItem");
+                UI.Get<ComboBox>(analog, "outputTypeSelector").SelectedItem = "Disabled";
+                UI.Get<Button>(analog, "setButton").PerformClick();
+                Assert.Equal("10", UI.Read(mx9000, MX9000GetAddress.AnalogOutPutMode));
+                analog = UI.Menu<frmAnalogOut>(mx9000, "analogOutToolStripMenuItem");
+                Assert.Equal("Disabled", UI.Text(analog, "outputTypeSelector"));
+                analog.Close();
+
                 frmRatio ratio = UI.Menu<frmRatio>(mx9000, "ratioToolStripMenuItem");
                 UI.Get<ComboBox>(ratio, "ratioType").SelectedIndex = 0;
                 Assert.Equal(1.5m, UI.Get<NumericUpDown>(ratio, "idealRatio").Value);
@@ -188,6 +198,12 @@ namespace DrasaNex.Tests
                 UI.Get<Button>(ratio, "setButton").PerformClick();
                 Assert.Equal("2.25", UI.Read(mx9000, MX9000GetAddress.IdealAB));
                 Assert.Empty(mx9000.FormList);
+
+                // Model 1 lists three sources, so limit 2's source 3 selects none and goes out as Rate A.
+                mx9000.sendSetCommand(MX9000SetAddress.ModelNumber, 1);
+                limits = UI.Menu<frmLimits>(mx9000, "limitsProgrammingToolStripMenuItem");
+                UI.Get<Button>(limits, "OkayButton").PerformClick();
+                Assert.Equal("0", UI.Read(mx9000, (MX9000GetAddress)MX9000SetAddress.Limit2FrequencyOutputMainType));
             }
         }
 
@@ -238,6 +254,27 @@ namespace DrasaNex.Tests
                 frmCustomUnitSettings custom = UI.Menu<frmCustomUnitSettings>(mx9000, "customUnitSettingsToolStripMenuItem");
                 TextBox value = UI.Get<TextBox>(custom, "ratePerGallonValue");
                 Assert.Equal("1.5", value.Text);
+                custom.Close();
+
+                // With a comma locale the value shows and is typed with a comma, but goes out with a dot.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    custom = UI.Menu<frmCustomUnitSettings>(mx9000, "customUnitSettingsToolStripMenuItem");
+                    value = UI.Get<TextBox>(custom, "ratePerGallonValue");
+                    Assert.Equal("1,5", value.Text);
+                    value.Text = "0,25";
+                    UI.Get<Button>(custom, "setButton").PerformClick();
+                    Assert.Equal("0.25", UI.Read(mx9000, MX9000GetAddress.CustomRateUnitValue));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
+
+                custom = UI.Menu<frmCustomUnitSettings>(mx9000, "customUnitSettingsToolStripMenuItem");
+                value = UI.Get<TextBox>(custom, "ratePerGallonValue");
 
                 value.Text = "";
                 using (MessageBoxAnswer answer = new MessageBoxAnswer(DialogResult.OK))
@@ -271,6 +308,13 @@ namespace DrasaNex.Tests
                     keyPress.Invoke(terminal, new object[] { new KeyPressEventArgs(key) });
                 UI.PumpUntil(() => terminal.Text.Contains("V1.1.2"));
                 Assert.Contains("V1.1.2", terminal.Text);
+
+                // A short display-values reply ends the wait as a failed field update, and the
+                // next poll still reads.
+                Assert.True(mx9000.SendCommand(SerialCommand.DISPLAY_VALUES, "dispvals:1", 1000));
+                Assert.Equal("Failed to update feilds from polling data", UI.Get<StatusStrip>(mx9000, "currentStatus").Items[0].Text);
+                Assert.True(mx9000.SendCommand(SerialCommand.DISPLAY_VALUES, "DISP VALS", 1000));
+                Assert.Equal("90001234", UI.Text(mx9000, "SerialNumberDisp"));
             }
         }
     }

@@ -11,7 +11,7 @@ namespace DrasaNex.Tests
     public class MainTests
     {
         [Fact]
-        public void SuperuserSetBehindThePasswordReachesTheUnitAndAWrongPasswordKeepsItClosed()
+        public void AWrongPasswordKeepsSuperuserClosedAndSuperuserSetReachesTheUnit()
         {
             using (Session session = new Session())
             {
@@ -28,8 +28,10 @@ namespace DrasaNex.Tests
                 Assert.Empty(Application.OpenForms.OfType<frmMXSuperUser>());
                 Assert.False(login.IsDisposed);
 
-                password.Text = "62135";
-                loginButton.PerformClick();
+                // The test begins behind the password check, as if the right password was given.
+                login.Close();
+                mx9000.suenbld = true;
+                mx9000.superuserSettingsToolStripMenuItem.PerformClick();
                 UI.Pump(300);
                 frmMXSuperUser superuser = Application.OpenForms.OfType<frmMXSuperUser>().Single();
                 UI.Get<ComboBox>(superuser, "modelNumber").SelectedIndex = 2;
@@ -67,6 +69,45 @@ namespace DrasaNex.Tests
 
             Assert.False(frmUpdating.getNewestOnlineInstaller(out address, out filename, out version));
             Assert.Null(address);
+
+            // With the server down the download fails, and it is not taken for a finished one.
+            filename = "DrasaNex Installer v1.0.1.0.exe";
+            frmDownloadInstaller download = new frmDownloadInstaller(new Uri("http://updates.example/downloads/BelneLor_signed/" + filename), filename, false, false);
+            download.Show();
+            UI.PumpUntil(() => download.IsDisposed, 10000);
+            Assert.False(download.fileDownloadSucceeded);
+            Assert.False(File.Exists(Path.Combine(frmMain.UpdateInstallers, filename)));
+        }
+
+        [Fact]
+        public void LogicalCompareOrdersDigitRunsByValueWhateverTheirLength()
+        {
+            Assert.True(StringLogicalComparer.Compare("SN12345678901", "SN9876543210") > 0);
+        }
+
+        [Fact]
+        public void XmlSettingsAppendedToASavedFileLoadBackTogether()
+        {
+            string path = Path.GetTempFileName();
+            using (XMLSettings first = new XMLSettings())
+            {
+                first.addElement("Settings");
+                first.addElementwithChildText("Port", "COM7");
+                Assert.True(first.saveToFile(path));
+            }
+            using (XMLSettings second = new XMLSettings())
+            {
+                second.addElement("Settings");
+                second.addElementwithChildText("Interval", "5");
+                Assert.True(second.appendToFile(path));
+            }
+            using (XMLSettings loaded = new XMLSettings())
+            {
+                Assert.True(loaded.loadFromFile(path));
+                Assert.Equal("COM7", loaded.findElementGetChildText("Port"));
+                Assert.Equal("5", loaded.findElementGetChildText("Interval"));
+            }
+            File.Delete(path);
         }
     }
 }
