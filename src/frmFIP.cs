@@ -149,8 +149,11 @@ namespace DrasaNex.FIP
                             new_line.Append((char)read);
                             if (read == '\n')
                             {
-                                this.Invoke(new StringDelegate(this.StringParser), new object[] { new_line.ToString() });
+                                string line = new_line.ToString();
+                                // Cleared before the line is handled, as frmMX9000 does, so a line
+                                // that makes the parser throw is not kept in front of the next one.
                                 new_line = new StringBuilder();
+                                this.Invoke(new StringDelegate(this.StringParser), new object[] { line });
                             }
                         }
                     }
