@@ -88,6 +88,7 @@ namespace DrasaNex
                 }
                 catch (Exception)
                 {
+                    try { log.Dispose(); } catch (Exception) { }
                     log = null;
                     isLogOpen = false;
                 }
@@ -110,6 +111,7 @@ namespace DrasaNex
                 }
                 catch (Exception)
                 {
+                    try { log.Dispose(); } catch (Exception) { }
                     log = null;
                     isLogOpen = false;
                 }
