@@ -65,7 +65,7 @@ namespace DrasaNex
             decimal i;
             if (parentForm.sendGetCommand(MX9000GetAddress.TargetNumber))
             {
-                if (decimal.TryParse(parentForm.getData[64], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.TargetNumber], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
                 {
                     targetNumber.Value = i;
                 }
@@ -75,21 +75,21 @@ namespace DrasaNex
                 case 0:
                     if (parentForm.sendGetCommand(MX9000GetAddress.IdealAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[65], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.IdealAB], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
                         {
                             idealRatio.Value = i;
                         }
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.WarningAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[66], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.WarningAB], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
                         {
                             warningPrecent.Value = i;
                         }
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.AlarmAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[67], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.AlarmAB], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
                         {
                             alarmPrecent.Value = i;
                         }
@@ -98,21 +98,21 @@ namespace DrasaNex
                 case 1:
                     if (parentForm.sendGetCommand(MX9000GetAddress.IdealBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[68], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.IdealBA], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
                         {
                             idealRatio.Value = i;
                         }
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.WarningBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[69], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.WarningBA], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
                         {
                             warningPrecent.Value = i;
                         }
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.AlarmBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[70], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.AlarmBA], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
                         {
                             alarmPrecent.Value = i;
                         }

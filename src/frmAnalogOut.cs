@@ -90,7 +90,7 @@ namespace DrasaNex
             AnalogOutputLogic.AnalogOutputType selectedType = AnalogOutputLogic.AnalogOutputType.AnalogDisable;
             if (parentForm.sendGetCommand(MX9000GetAddress.AnalogOutPutMode))
             {
-                if (Int32.TryParse(parentForm.getData[101], out selectedOption))
+                if (Int32.TryParse(parentForm.getData[(int)MX9000GetAddress.AnalogOutPutMode], out selectedOption))
                 {
                     // Setting SelectedIndex raises SelectedIndexChanged, which already runs
                     // updateView and a full value read, so the calls below repeat that work. The
@@ -124,7 +124,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogFixed:
                     if (parentForm.sendGetCommand(MX9000GetAddress.FixedMaOutput))
                     {
-                        if (decimal.TryParse(parentForm.getData[102], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.FixedMaOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             // Assigning a NumericUpDown Value outside its 0 to 1000000 range
                             // throws, so an out-of-range device value is not clamped here.
@@ -138,7 +138,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogRateA:
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowRate))
                     {
-                        if (decimal.TryParse(parentForm.getData[105], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxFlowRate], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -146,7 +146,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowRate))
                     {
-                        if (decimal.TryParse(parentForm.getData[103], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MinFlowRate], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -154,7 +154,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowrateMaOutput))
                     {
-                        if (decimal.TryParse(parentForm.getData[106], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxFlowrateMaOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -162,7 +162,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowrateMaOutput))
                     {
-                        if (decimal.TryParse(parentForm.getData[104], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MinFlowrateMaOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input4.Value = convertedValue;
                         }
@@ -174,7 +174,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogTotalA:
                     if (parentForm.sendGetCommand(MX9000GetAddress.TotalMilliAmps))
                     {
-                        if (decimal.TryParse(parentForm.getData[111], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.TotalMilliAmps], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -182,7 +182,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogTotal))
                     {
-                        if (decimal.TryParse(parentForm.getData[112], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotal_AnalogTotal], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -190,7 +190,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogTotal))
                     {
-                        if (decimal.TryParse(parentForm.getData[113], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotalMa_AnalogTotal], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -200,7 +200,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogGrandTotalA:
                     if (parentForm.sendGetCommand(MX9000GetAddress.GrandTotalMilliAmps))
                     {
-                        if (decimal.TryParse(parentForm.getData[117], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.GrandTotalMilliAmps], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -208,7 +208,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogGrandTotal))
                     {
-                        if (decimal.TryParse(parentForm.getData[118], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotal_AnalogGrandTotal], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -216,7 +216,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogGrandTotal))
                     {
-                        if (decimal.TryParse(parentForm.getData[119], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotalMa_AnalogGrandTotal], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -226,7 +226,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogRateB:
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowRate2))
                     {
-                        if (decimal.TryParse(parentForm.getData[109], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxFlowRate2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -234,7 +234,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowRate2))
                     {
-                        if (decimal.TryParse(parentForm.getData[107], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MinFlowRate2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -242,7 +242,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxFlowrateMaOutput2))
                     {
-                        if (decimal.TryParse(parentForm.getData[110], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxFlowrateMaOutput2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -250,7 +250,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MinFlowrateMaOutput2))
                     {
-                        if (decimal.TryParse(parentForm.getData[108], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MinFlowrateMaOutput2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input4.Value = convertedValue;
                         }
@@ -260,7 +260,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogTotalB:
                     if (parentForm.sendGetCommand(MX9000GetAddress.TotalMilliAmps2))
                     {
-                        if (decimal.TryParse(parentForm.getData[114], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.TotalMilliAmps2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -268,7 +268,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogTotal2))
                     {
-                        if (decimal.TryParse(parentForm.getData[115], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotal_AnalogTotal2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -276,7 +276,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogTotal2))
                     {
-                        if (decimal.TryParse(parentForm.getData[116], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotalMa_AnalogTotal2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }
@@ -286,7 +286,7 @@ namespace DrasaNex
                 case AnalogOutputLogic.AnalogOutputType.AnalogGrandTotalB:
                     if (parentForm.sendGetCommand(MX9000GetAddress.GrandTotalMilliAmps2))
                     {
-                        if (decimal.TryParse(parentForm.getData[120], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.GrandTotalMilliAmps2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input1.Value = convertedValue;
                         }
@@ -294,7 +294,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotal_AnalogGrandTotal2))
                     {
-                        if (decimal.TryParse(parentForm.getData[121], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotal_AnalogGrandTotal2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input2.Value = convertedValue;
                         }
@@ -302,7 +302,7 @@ namespace DrasaNex
 
                     if (parentForm.sendGetCommand(MX9000GetAddress.MaxTotalMa_AnalogGrandTotal2))
                     {
-                        if (decimal.TryParse(parentForm.getData[122], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.MaxTotalMa_AnalogGrandTotal2], NumberStyles.Number, CultureInfo.InvariantCulture, out convertedValue))
                         {
                             input3.Value = convertedValue;
                         }

@@ -26,7 +26,7 @@ namespace DrasaNex
             if (parentForm.sendGetCommand(MX9000GetAddress.CustomRateUnitValue))
             {
                 double value;
-                if (double.TryParse(parentForm.getData[38], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
+                if (double.TryParse(parentForm.getData[(int)MX9000GetAddress.CustomRateUnitValue], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                 {
                     // The device's value is read in the invariant culture and shown in the current
                     // one, so the decimal separator shown follows the user's locale.

@@ -41,10 +41,8 @@ namespace DrasaNex
             // Fetching Units
             if (parentForm.sendGetCommand(MX9000GetAddress.RateUnitsSelectedString) && parentForm.sendGetCommand(MX9000GetAddress.TimeUnitsSelectedString))
             {
-                // Each get command fills its own fixed slot in parentForm.getData. The index must
-                // match the address that was just requested: 26 and 28 are rate and time units for
-                // channel A, and 27 and 29 are the same for channel B.
-                if (int.TryParse(parentForm.getData[26], out RateUnits) && int.TryParse(parentForm.getData[28], out TimeUnits))
+                // Each get command fills the slot of its own address in parentForm.getData.
+                if (int.TryParse(parentForm.getData[(int)MX9000GetAddress.RateUnitsSelectedString], out RateUnits) && int.TryParse(parentForm.getData[(int)MX9000GetAddress.TimeUnitsSelectedString], out TimeUnits))
                 {
                     // Taking the strings and turning them into words
                     RateOneLabelString = parentForm.getRateString(RateUnits, TimeUnits);
@@ -53,7 +51,7 @@ namespace DrasaNex
 
             if (parentForm.sendGetCommand(MX9000GetAddress.RateUnitsSelectedString2) && parentForm.sendGetCommand(MX9000GetAddress.TimeUnitsSelectedString2))
             {
-                if (int.TryParse(parentForm.getData[27], out RateUnits) && int.TryParse(parentForm.getData[29], out TimeUnits))
+                if (int.TryParse(parentForm.getData[(int)MX9000GetAddress.RateUnitsSelectedString2], out RateUnits) && int.TryParse(parentForm.getData[(int)MX9000GetAddress.TimeUnitsSelectedString2], out TimeUnits))
                 {
                     // Taking the strings and turning them into words
                     RateTwoLabelString = parentForm.getRateString(RateUnits, TimeUnits);
@@ -65,19 +63,19 @@ namespace DrasaNex
             {
                 // The total unit text is used exactly as the device returns it, with no conversion
                 // like the rate units get.
-                TotalOneLabelString = parentForm.getData[30];
+                TotalOneLabelString = parentForm.getData[(int)MX9000GetAddress.TotalUnitsSelectedString];
             }
             // Total B
             if (parentForm.sendGetCommand(MX9000GetAddress.TotalUnitsSelectedString2))
             {
-                TotalTwoLabelString = parentForm.getData[31];
+                TotalTwoLabelString = parentForm.getData[(int)MX9000GetAddress.TotalUnitsSelectedString2];
             }
 
             // Setting dropdown length
             if (parentForm.sendGetCommand(MX9000GetAddress.ModelNumber))
             {
 
-                if (int.TryParse(parentForm.getData[2], out modelIndex))
+                if (int.TryParse(parentForm.getData[(int)MX9000GetAddress.ModelNumber], out modelIndex))
                 {
 
                     string[] dropdownSettingsDefault = { "Rate A", "Total A", "Grand Total A" };
@@ -117,20 +115,20 @@ namespace DrasaNex
             {
                 // If the read or the parse fails, the selection keeps its starting value of 0.
                 // That 0 is then passed to setLimitType like any other device value.
-                int.TryParse(parentForm.getData[50], out limitOneSelection);
+                int.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1Type], out limitOneSelection);
             }
             if (parentForm.sendGetCommand(MX9000GetAddress.Limit1FrequencyOutputMainType))
             {
-                int.TryParse(parentForm.getData[51], out limitOneTypeSelection);
+                int.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1FrequencyOutputMainType], out limitOneTypeSelection);
             }
             // Getting Limit 2 dropdown menu selection
             if (parentForm.sendGetCommand(MX9000GetAddress.Limit2Type))
             {
-                int.TryParse(parentForm.getData[57], out limitTwoSelection);
+                int.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2Type], out limitTwoSelection);
             }
             if (parentForm.sendGetCommand(MX9000GetAddress.Limit2FrequencyOutputMainType))
             {
-                int.TryParse(parentForm.getData[58], out limitTwoTypeSelection);
+                int.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2FrequencyOutputMainType], out limitTwoTypeSelection);
             }
 
             // Each limit gets its own LimitLogic over its own set of controls. It also gets the
@@ -173,7 +171,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitCycleOutput:   // cycle vol
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1CycleVolumeTypeOutput))
                     {
-                        if (decimal.TryParse(parentForm.getData[56], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1CycleVolumeTypeOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             // Values at or above LIMIT_MAX_VALUE are not copied into the box, so
                             // the designer default of 1.0 stays. A value that does not parse turns
@@ -191,7 +189,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitRate:
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1RateValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[52], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1RateValue], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit1_Num1.Value = correctedValue;
@@ -203,7 +201,7 @@ namespace DrasaNex
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1Margin))
                     {
-                        if (decimal.TryParse(parentForm.getData[53], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1Margin], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit1_Num2.Value = correctedValue;
@@ -217,7 +215,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitTotal:   // total
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1TotalValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[54], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1TotalValue], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit1_Num1.Value = correctedValue;
@@ -231,7 +229,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitGrandTotal:   // gtotal
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit1GrandTotalValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[55], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit1GrandTotalValue], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit1_Num1.Value = correctedValue;
@@ -294,9 +292,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitCycleOutput:  // cycle vol
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2CycleVolumeTypeOutput))
                     {
-                        // The Limit 2 results are stored in getData slots 57 to 63, in the same
-                        // order that Limit 1 uses slots 50 to 56.
-                        if(decimal.TryParse(parentForm.getData[63], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2CycleVolumeTypeOutput], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if(correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num1.Value = correctedValue;
@@ -310,7 +306,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitRate:   // rate
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2RateValue))
                     {                        
-                        if(decimal.TryParse(parentForm.getData[59], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2RateValue], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num1.Value = correctedValue;
@@ -322,7 +318,7 @@ namespace DrasaNex
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2Margin))
                     {
-                       if(decimal.TryParse(parentForm.getData[60], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                       if(decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2Margin], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num2.Value = correctedValue;
@@ -336,7 +332,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitTotal:   // total
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2TotalValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[61], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2TotalValue], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num1.Value = correctedValue;
@@ -350,7 +346,7 @@ namespace DrasaNex
                 case LimitLogic.LimitType.LimitGrandTotal:   // gtotal
                     if (parentForm.sendGetCommand(MX9000GetAddress.Limit2GrandTotalValue))
                     {
-                        if (decimal.TryParse(parentForm.getData[62], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.Limit2GrandTotalValue], NumberStyles.Number, CultureInfo.InvariantCulture, out correctedValue))
                         {
                             if (correctedValue < LIMIT_MAX_VALUE)
                                 Limit2_Num1.Value = correctedValue;

@@ -26,9 +26,8 @@ namespace DrasaNex
         {
             if(parentForm.sendGetCommand(MX9000GetAddress.LinearizerActive))
             {
-                // The linearizer reply is read from slot 160 of getData. A value other than 0 or 1
-                // leaves the checkbox as designed.
-                string value = parentForm.getData[160];
+                // A linearizer value other than 0 or 1 leaves the checkbox as designed.
+                string value = parentForm.getData[(int)MX9000GetAddress.LinearizerActive];
                 int value_int;
                 if (int.TryParse(value, out value_int))
                 {
@@ -60,7 +59,7 @@ namespace DrasaNex
             
             if (parentForm.sendGetCommand(MX9000GetAddress.USBkFactor))
             {
-                recievedString = parentForm.getData[163];
+                recievedString = parentForm.getData[(int)MX9000GetAddress.USBkFactor];
 
                 split = recievedString.Split(':');
 

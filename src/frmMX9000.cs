@@ -554,7 +554,7 @@ namespace DrasaNex
 
         /// <summary>
         /// Builds "GET &lt;address number&gt;". On success the reply text sits in getData at that
-        /// same address, where callers read it by literal index.
+        /// same address.
         /// </summary>
         public bool sendGetCommand(MX9000GetAddress addr)
         {
@@ -940,9 +940,7 @@ namespace DrasaNex
         }
 
         /// <summary>
-        /// Reads the analog output mode through getData[101], so the enum value for
-        /// AnalogOutPutMode has to be 101. Codes 0 to 10 map to the names below; a larger code
-        /// throws.
+        /// Codes 0 to 10 map to the names below; a larger code throws.
         /// </summary>
         public void updateAnalogType()
         {
@@ -951,7 +949,7 @@ namespace DrasaNex
 
             if (sendGetCommand(MX9000GetAddress.AnalogOutPutMode))
             {
-                if (int.TryParse(getData[101], out analogOutputMode))
+                if (int.TryParse(getData[(int)MX9000GetAddress.AnalogOutPutMode], out analogOutputMode))
                 {
                     analogOutputType.Text = outputModeString[analogOutputMode];
                 }
@@ -959,8 +957,7 @@ namespace DrasaNex
         }
 
         /// <summary>
-        /// Limit types come from getData[50] and getData[57], which must match the enum values of
-        /// Limit1Type and Limit2Type. A GET that fails leaves the old text in place.
+        /// A GET that fails leaves the old text in place.
         /// </summary>
         public void updateLimitType()
         {
@@ -968,7 +965,7 @@ namespace DrasaNex
 
             if (sendGetCommand(MX9000GetAddress.Limit1Type))
             {
-                if (int.TryParse(getData[50], out limit1Type))
+                if (int.TryParse(getData[(int)MX9000GetAddress.Limit1Type], out limit1Type))
                 {
                     Limit1Type.Text = getLimitString(limit1Type);
                 }
@@ -976,7 +973,7 @@ namespace DrasaNex
 
             if (sendGetCommand(MX9000GetAddress.Limit2Type))
             {
-                if (int.TryParse(getData[57], out limit2Type))
+                if (int.TryParse(getData[(int)MX9000GetAddress.Limit2Type], out limit2Type))
                 {
                     Limit2Type.Text = getLimitString(limit2Type);
                 }
@@ -1046,8 +1043,7 @@ namespace DrasaNex
             }
         }
         /// <summary>
-        /// Needs all three GETs and all three parses to succeed. Otherwise it returns null. Slots
-        /// 2, 3 and 4 must match the enum values of the three addresses.
+        /// Needs all three GETs and all three parses to succeed. Otherwise it returns null.
         /// </summary>
         public int[] getSystemConfig()
         {
@@ -1057,9 +1053,9 @@ namespace DrasaNex
             {
                 int modelNumber, optionBoardNumber, analogActive;
                 
-                if (int.TryParse(getData[2], out modelNumber) &&
-                    int.TryParse(getData[3], out optionBoardNumber) &&
-                    int.TryParse(getData[4], out analogActive))
+                if (int.TryParse(getData[(int)MX9000GetAddress.ModelNumber], out modelNumber) &&
+                    int.TryParse(getData[(int)MX9000GetAddress.OptionBoardNumber], out optionBoardNumber) &&
+                    int.TryParse(getData[(int)MX9000GetAddress.AnalogActive], out analogActive))
                 {
                     return new int[] { modelNumber, optionBoardNumber, analogActive };
                 }
