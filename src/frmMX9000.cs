@@ -362,11 +362,11 @@ namespace DrasaNex
 
                     // The log and header strings are rebuilt on every full poll. The logging timer
                     // writes whatever the last successful poll left in logString.
-                    if (resString.Length == 23)
+                    if (resString.Length == (int)MX9000PollingValueNames.MAX)
                     {
                         generateLogString(DateTime.Now.ToString("yyyy-MM-dd,HH:mm:ss"), resString);
                         // The header is built from the raw numeric unit codes, before
-                        // updateFeildsFromPollingData rewrites entries 10 to 13 into text.
+                        // updateFeildsFromPollingData rewrites them into text.
                         generateHeaderString(resString);
                     }
 
@@ -599,43 +599,43 @@ namespace DrasaNex
         
         /// <summary>
         /// Column titles carry the unit labels of the current poll. For example, a rate unit code
-        /// of 1 with time base code 2 gives "Rate A (lt/hour)". Entries 14 and 15 supply the total
-        /// units for channel A and B.
+        /// of 1 with time base code 2 gives "Rate A (lt/hour)". TotalUnitsA and TotalUnitsB supply
+        /// the total units for channel A and B.
         /// </summary>
         private void generateHeaderString(String[] values)
         {
-            int rateUnit, timeBase, ratio, invertedRatio;
-            int.TryParse(values[12], out timeBase);
-            int.TryParse(values[13], out ratio);
-            int.TryParse(values[10], out rateUnit);
-            int.TryParse(values[11], out invertedRatio);
+            int rateUnit, timeBase, rateUnit2, timeBase2;
+            int.TryParse(values[(int)MX9000PollingValueNames.TimeBaseA], out timeBase);
+            int.TryParse(values[(int)MX9000PollingValueNames.TimeBaseB], out timeBase2);
+            int.TryParse(values[(int)MX9000PollingValueNames.RateUnitsA], out rateUnit);
+            int.TryParse(values[(int)MX9000PollingValueNames.RateUnitsB], out rateUnit2);
 
             headerString = String.Format("Date, Time, Rate A ({0}), Total A ({1}), Grand Total A ({2}), Rate B ({3}), Total B ({4}), Grand Total B ({5}), Limit 1 Status, Limit 2 Status",
                                 getRateString(rateUnit, timeBase),
-                                values[14],
-                                values[14],
-                                getRateString(invertedRatio, ratio),
-                                values[15],
-                                values[15]);
+                                values[(int)MX9000PollingValueNames.TotalUnitsA],
+                                values[(int)MX9000PollingValueNames.TotalUnitsA],
+                                getRateString(rateUnit2, timeBase2),
+                                values[(int)MX9000PollingValueNames.TotalUnitsB],
+                                values[(int)MX9000PollingValueNames.TotalUnitsB]);
         }
         
         /// <summary>
-        /// CSV row order follows the header: date and time, then A's rate, total and grand total
-        /// (entries 0, 2, 4), then B's (1, 3, 5), then the two limit states (19, 20). The timestamp
-        /// already holds the comma between date and time.
+        /// CSV row order follows the header: date and time, then A's rate, total and grand total,
+        /// then B's, then the two limit states. The timestamp already holds the comma between date
+        /// and time.
         /// </summary>
         private void generateLogString(string timestamp, string[] values)
         {
             logString = String.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8}",
                     timestamp,
-                    values[0],
-                    values[2],
-                    values[4],
-                    values[1],
-                    values[3],
-                    values[5],
-                    values[19],
-                    values[20]);
+                    values[(int)MX9000PollingValueNames.RateA],
+                    values[(int)MX9000PollingValueNames.TotalA],
+                    values[(int)MX9000PollingValueNames.GrandTotalA],
+                    values[(int)MX9000PollingValueNames.RateB],
+                    values[(int)MX9000PollingValueNames.TotalB],
+                    values[(int)MX9000PollingValueNames.GrandTotalB],
+                    values[(int)MX9000PollingValueNames.Limit1Status],
+                    values[(int)MX9000PollingValueNames.Limit2Status]);
         }
 
         /// <summary>
@@ -664,7 +664,7 @@ namespace DrasaNex
         }
 
         /// <summary>
-        /// Maps one 23-field poll onto the live views and settings controls. Returns false,
+        /// Maps one full poll onto the live views and settings controls. Returns false,
         /// changing nothing, for any other field count. A refresh flag set to true means the
         /// controls are overwritten from the device. Otherwise they are compared against it, and
         /// the Set button turns yellow when they differ.
@@ -678,60 +678,61 @@ namespace DrasaNex
             int rateUnitSTimeBase, rateUnitSTimeBase2, rateUnitSRateUnitsSelected, rateUnitSRateUnitsSelected2;
             rateUnitSTimeBase = rateUnitSTimeBase2 = rateUnitSRateUnitsSelected = rateUnitSRateUnitsSelected2 = 0;
                 
-            if (values.Length == 23)
+            if (values.Length == (int)MX9000PollingValueNames.MAX)
             {
-                int.TryParse(values[12], out rateUnitSTimeBase);
-                int.TryParse(values[13], out rateUnitSTimeBase2);
-                int.TryParse(values[10], out rateUnitSRateUnitsSelected);
-                int.TryParse(values[11], out rateUnitSRateUnitsSelected2);
+                int.TryParse(values[(int)MX9000PollingValueNames.TimeBaseA], out rateUnitSTimeBase);
+                int.TryParse(values[(int)MX9000PollingValueNames.TimeBaseB], out rateUnitSTimeBase2);
+                int.TryParse(values[(int)MX9000PollingValueNames.RateUnitsA], out rateUnitSRateUnitsSelected);
+                int.TryParse(values[(int)MX9000PollingValueNames.RateUnitsB], out rateUnitSRateUnitsSelected2);
                 
-                // Entries 10 to 13 are replaced with text here, so any later use of values sees
-                // labels rather than codes. The numeric codes survive only in the local variables.
-                values[12] = rateUnitSTimeBase < TimeBaseStrings.Length ? TimeBaseStrings[rateUnitSTimeBase] : "Err";
-                values[13] = rateUnitSTimeBase2 < TimeBaseStrings.Length ? TimeBaseStrings[rateUnitSTimeBase2] : "Err";
-                values[10] = getRateString(rateUnitSRateUnitsSelected, rateUnitSTimeBase);
-                values[11] = getRateString(rateUnitSRateUnitsSelected2, rateUnitSTimeBase2);
+                // The unit and time base codes are replaced with text here, so any later use of
+                // values sees labels rather than codes. The numeric codes survive only in the local
+                // variables.
+                values[(int)MX9000PollingValueNames.TimeBaseA] = rateUnitSTimeBase < TimeBaseStrings.Length ? TimeBaseStrings[rateUnitSTimeBase] : "Err";
+                values[(int)MX9000PollingValueNames.TimeBaseB] = rateUnitSTimeBase2 < TimeBaseStrings.Length ? TimeBaseStrings[rateUnitSTimeBase2] : "Err";
+                values[(int)MX9000PollingValueNames.RateUnitsA] = getRateString(rateUnitSRateUnitsSelected, rateUnitSTimeBase);
+                values[(int)MX9000PollingValueNames.RateUnitsB] = getRateString(rateUnitSRateUnitsSelected2, rateUnitSTimeBase2);
                 
 
-                displayValuesViewA.Items[0].SubItems[1].Text = values[0];
-                displayValuesViewB.Items[0].SubItems[1].Text = values[1];
+                displayValuesViewA.Items[0].SubItems[1].Text = values[(int)MX9000PollingValueNames.RateA];
+                displayValuesViewB.Items[0].SubItems[1].Text = values[(int)MX9000PollingValueNames.RateB];
 
-                displayValuesViewA.Items[1].SubItems[1].Text = values[2];
-                displayValuesViewB.Items[1].SubItems[1].Text = values[3];
+                displayValuesViewA.Items[1].SubItems[1].Text = values[(int)MX9000PollingValueNames.TotalA];
+                displayValuesViewB.Items[1].SubItems[1].Text = values[(int)MX9000PollingValueNames.TotalB];
 
-                displayValuesViewA.Items[2].SubItems[1].Text = values[4];
-                displayValuesViewB.Items[2].SubItems[1].Text = values[5];
+                displayValuesViewA.Items[2].SubItems[1].Text = values[(int)MX9000PollingValueNames.GrandTotalA];
+                displayValuesViewB.Items[2].SubItems[1].Text = values[(int)MX9000PollingValueNames.GrandTotalB];
 
-                displayValuesViewA.Items[3].SubItems[1].Text = values[6];
-                displayValuesViewB.Items[3].SubItems[1].Text = values[7];
+                displayValuesViewA.Items[3].SubItems[1].Text = values[(int)MX9000PollingValueNames.KFactorA];
+                displayValuesViewB.Items[3].SubItems[1].Text = values[(int)MX9000PollingValueNames.KFactorB];
 
-                displayValuesViewA.Items[4].SubItems[1].Text = values[8];
-                displayValuesViewB.Items[4].SubItems[1].Text = values[9];
+                displayValuesViewA.Items[4].SubItems[1].Text = values[(int)MX9000PollingValueNames.GateTimeA];
+                displayValuesViewB.Items[4].SubItems[1].Text = values[(int)MX9000PollingValueNames.GateTimeB];
 
                 // The Units column takes the rate label for the rate row and the total units text
                 // for both total rows.
-                displayValuesViewA.Items[0].SubItems[2].Text = values[10];
-                displayValuesViewB.Items[0].SubItems[2].Text = values[11];
+                displayValuesViewA.Items[0].SubItems[2].Text = values[(int)MX9000PollingValueNames.RateUnitsA];
+                displayValuesViewB.Items[0].SubItems[2].Text = values[(int)MX9000PollingValueNames.RateUnitsB];
 
-                displayValuesViewA.Items[1].SubItems[2].Text = values[14];
-                displayValuesViewB.Items[1].SubItems[2].Text = values[15];
+                displayValuesViewA.Items[1].SubItems[2].Text = values[(int)MX9000PollingValueNames.TotalUnitsA];
+                displayValuesViewB.Items[1].SubItems[2].Text = values[(int)MX9000PollingValueNames.TotalUnitsB];
 
-                displayValuesViewA.Items[2].SubItems[2].Text = values[14];
-                displayValuesViewB.Items[2].SubItems[2].Text = values[15];
+                displayValuesViewA.Items[2].SubItems[2].Text = values[(int)MX9000PollingValueNames.TotalUnitsA];
+                displayValuesViewB.Items[2].SubItems[2].Text = values[(int)MX9000PollingValueNames.TotalUnitsB];
 
-                Limit1Status.Text = values[19];
-                Limit2Status.Text = values[20];
+                Limit1Status.Text = values[(int)MX9000PollingValueNames.Limit1Status];
+                Limit2Status.Text = values[(int)MX9000PollingValueNames.Limit2Status];
 
                 // The system controls are overwritten only on the first poll and right after a
                 // system Set. On every other poll the device values are compared against the
                 // user's edits.
                 if (updateSystemVars)
                 {
-                    ColorComboBox.Text = values[16];
-                    Limit1ColorComboBox.Text = values[17];
-                    Limit2ColorComboBox.Text = values[18];
-                    DeciamalPlacesCB.Text = values[21];
-                    SerialNumberDisp.Text = values[22];
+                    ColorComboBox.Text = values[(int)MX9000PollingValueNames.LCDColor];
+                    Limit1ColorComboBox.Text = values[(int)MX9000PollingValueNames.Limit1Color];
+                    Limit2ColorComboBox.Text = values[(int)MX9000PollingValueNames.Limit2Color];
+                    DeciamalPlacesCB.Text = values[(int)MX9000PollingValueNames.DecimalPlaces];
+                    SerialNumberDisp.Text = values[(int)MX9000PollingValueNames.SerialNumber];
                     // Loading values into the controls fires their change handlers, which mark
                     // CHANGES. needsSave lets the end of this method replace that with SAVED.
                     needsSave = true;
@@ -744,7 +745,7 @@ namespace DrasaNex
                     // Decimal places are compared by first character only, so the combo text and
                     // the device text may differ after the first digit. This throws if either
                     // string is empty.
-                    if (ColorComboBox.Text != values[16] || Limit1ColorComboBox.Text != values[17] || Limit2ColorComboBox.Text != values[18] || DeciamalPlacesCB.Text[0] != values[21][0])
+                    if (ColorComboBox.Text != values[(int)MX9000PollingValueNames.LCDColor] || Limit1ColorComboBox.Text != values[(int)MX9000PollingValueNames.Limit1Color] || Limit2ColorComboBox.Text != values[(int)MX9000PollingValueNames.Limit2Color] || DeciamalPlacesCB.Text[0] != values[(int)MX9000PollingValueNames.DecimalPlaces][0])
                     {
                         unsaved = true;
                         systemSettingsSet.BackColor = System.Drawing.Color.Yellow;
@@ -760,9 +761,9 @@ namespace DrasaNex
                 {
                     // Convert.ToDecimal throws if the device sends a non-numeric gate time.
                     // Assigning outside gateANum's Minimum and Maximum also throws.
-                    gateANum.Value = Convert.ToDecimal(values[8], CultureInfo.InvariantCulture);
-                    kFactorAValue.Text = values[6];
-                    unitsACombo.Text = values[14];
+                    gateANum.Value = Convert.ToDecimal(values[(int)MX9000PollingValueNames.GateTimeA], CultureInfo.InvariantCulture);
+                    kFactorAValue.Text = values[(int)MX9000PollingValueNames.KFactorA];
+                    unitsACombo.Text = values[(int)MX9000PollingValueNames.TotalUnitsA];
 
                     if (rateUnitSTimeBase < TimeBaseA.Items.Count)
                     {
@@ -792,7 +793,7 @@ namespace DrasaNex
                 }
                 else
                 {
-                    if (gateANum.Value != Convert.ToDecimal(values[8], CultureInfo.InvariantCulture) || kFactorAValue.Text != values[6] || unitsACombo.Text != values[14] ||
+                    if (gateANum.Value != Convert.ToDecimal(values[(int)MX9000PollingValueNames.GateTimeA], CultureInfo.InvariantCulture) || kFactorAValue.Text != values[(int)MX9000PollingValueNames.KFactorA] || unitsACombo.Text != values[(int)MX9000PollingValueNames.TotalUnitsA] ||
                         TimeBaseA.SelectedIndex != rateUnitSTimeBase || RateUnitsA.SelectedIndex != rateUnitSRateUnitsSelected)
                     {
                         unsaved = true;
@@ -807,9 +808,9 @@ namespace DrasaNex
 
                 if (updateBDispVars)
                 {
-                    gateBNum.Value = Convert.ToDecimal(values[9], CultureInfo.InvariantCulture);
-                    kFactorBValue.Text = values[7];
-                    unitsBCombo.Text = values[15];
+                    gateBNum.Value = Convert.ToDecimal(values[(int)MX9000PollingValueNames.GateTimeB], CultureInfo.InvariantCulture);
+                    kFactorBValue.Text = values[(int)MX9000PollingValueNames.KFactorB];
+                    unitsBCombo.Text = values[(int)MX9000PollingValueNames.TotalUnitsB];
 
                     if (rateUnitSTimeBase2 < TimeBaseB.Items.Count)
                     {
@@ -836,7 +837,7 @@ namespace DrasaNex
                 }
                 else
                 {
-                    if (gateBNum.Value != Convert.ToDecimal(values[9], CultureInfo.InvariantCulture) || kFactorBValue.Text != values[7] || unitsBCombo.Text != values[15] ||
+                    if (gateBNum.Value != Convert.ToDecimal(values[(int)MX9000PollingValueNames.GateTimeB], CultureInfo.InvariantCulture) || kFactorBValue.Text != values[(int)MX9000PollingValueNames.KFactorB] || unitsBCombo.Text != values[(int)MX9000PollingValueNames.TotalUnitsB] ||
                         TimeBaseB.SelectedIndex != rateUnitSTimeBase2 || RateUnitsB.SelectedIndex != rateUnitSRateUnitsSelected2)
                     {
                         unsaved = true;
