@@ -62,12 +62,12 @@ namespace DrasaNex
 
         private void ratioType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            decimal i;
+            decimal value;
             if (parentForm.sendGetCommand(MX9000GetAddress.TargetNumber))
             {
-                if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.TargetNumber], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.TargetNumber], NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                 {
-                    targetNumber.Value = i;
+                    targetNumber.Value = value;
                 }
             }
             switch (ratioType.SelectedIndex)
@@ -75,46 +75,46 @@ namespace DrasaNex
                 case 0:
                     if (parentForm.sendGetCommand(MX9000GetAddress.IdealAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.IdealAB], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.IdealAB], NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                         {
-                            idealRatio.Value = i;
+                            idealRatio.Value = value;
                         }
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.WarningAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.WarningAB], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.WarningAB], NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                         {
-                            warningPrecent.Value = i;
+                            warningPrecent.Value = value;
                         }
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.AlarmAB))
                     {
-                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.AlarmAB], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.AlarmAB], NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                         {
-                            alarmPrecent.Value = i;
+                            alarmPrecent.Value = value;
                         }
                     }
                     break;
                 case 1:
                     if (parentForm.sendGetCommand(MX9000GetAddress.IdealBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.IdealBA], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.IdealBA], NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                         {
-                            idealRatio.Value = i;
+                            idealRatio.Value = value;
                         }
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.WarningBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.WarningBA], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.WarningBA], NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                         {
-                            warningPrecent.Value = i;
+                            warningPrecent.Value = value;
                         }
                     }
                     if (parentForm.sendGetCommand(MX9000GetAddress.AlarmBA))
                     {
-                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.AlarmBA], NumberStyles.Number, CultureInfo.InvariantCulture, out i))
+                        if (decimal.TryParse(parentForm.getData[(int)MX9000GetAddress.AlarmBA], NumberStyles.Number, CultureInfo.InvariantCulture, out value))
                         {
-                            alarmPrecent.Value = i;
+                            alarmPrecent.Value = value;
                         }
                     }
                     break;

@@ -169,10 +169,8 @@ namespace DrasaNex
             debug = new frmDebug(serialPort, this.Text);
             getData = new string[256];
 
-            string pattern = "GOT (\\d*):(.*$)";
-            this.recieveGetCommandPattern = new Regex(pattern);
-            string pattern2 = "V([0-9]*)\\.([0-9]*)\\.([0-9]*)";
-            this.versionGetCommandPattern = new Regex(pattern2);
+            this.recieveGetCommandPattern = new Regex("GOT (\\d*):(.*$)");
+            this.versionGetCommandPattern = new Regex("V([0-9]*)\\.([0-9]*)\\.([0-9]*)");
         }
 
         internal static void fillcombox(ComboBox comList)
@@ -1243,7 +1241,7 @@ namespace DrasaNex
         /// Polling tick. After each poll, any color the device reported as "Err" is reset to the
         /// first entry, Green, and the system settings are written back at once.
         /// </summary>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void pollingTimer_Tick(object sender, EventArgs e)
         {
             if (display_values())
             {
@@ -2398,7 +2396,7 @@ namespace DrasaNex
             // 
             this.pollingTimer.Enabled = true;
             this.pollingTimer.Interval = 1000;
-            this.pollingTimer.Tick += new System.EventHandler(this.timer1_Tick);
+            this.pollingTimer.Tick += new System.EventHandler(this.pollingTimer_Tick);
             // 
             // LoggingBox
             // 
