@@ -73,10 +73,7 @@ namespace DrasaNex
         }
         public void AppendToLog(string logmsg, bool timestamp)
         {
-            char trimChar1 = (char)13;
-            char trimChar2 = (char)10;
-
-            logmsg = logmsg.TrimEnd(new Char[] { trimChar1, trimChar2 });
+            logmsg = logmsg.TrimEnd(new Char[] { '\r', '\n' });
 
             if (timestamp)
                 logmsg = DateTime.Now.ToString("[MM/dd/yyyy HH:mm:ss.fff] ") + logmsg;
@@ -96,10 +93,7 @@ namespace DrasaNex
         }
         public void AppendToCSVLog(string logmsg, bool timestamp)
         {
-            char trimChar1 = (char)13;
-            char trimChar2 = (char)10;
-
-            logmsg = logmsg.TrimEnd(new Char[] { trimChar1, trimChar2 });
+            logmsg = logmsg.TrimEnd(new Char[] { '\r', '\n' });
 
             if (timestamp)
                 logmsg = DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss.fff,") + logmsg;

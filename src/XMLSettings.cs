@@ -26,7 +26,7 @@ namespace DrasaNex
             doc.AppendChild(docNode);
             // The declaration is added first so it comes before the root element. The cursor
             // starts at the document itself, so RootNode reads "#document".
-            root = curNode = (XmlNode)doc;
+            root = curNode = doc;
         }
 
         /**** Support Functions ****/

@@ -19,7 +19,7 @@ namespace DrasaNex
             this.setButton = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.ratePerGallonValue = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.closeButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // setButton
@@ -49,22 +49,22 @@ namespace DrasaNex
             this.ratePerGallonValue.TabIndex = 4;
             this.ratePerGallonValue.TextChanged += new System.EventHandler(this.ratePerGallonValue_TextChanged);
             // 
-            // button1
+            // closeButton
             // 
-            this.button1.Location = new System.Drawing.Point(15, 33);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(274, 23);
-            this.button1.TabIndex = 5;
-            this.button1.Text = "Close";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.closeButton.Location = new System.Drawing.Point(15, 33);
+            this.closeButton.Name = "closeButton";
+            this.closeButton.Size = new System.Drawing.Size(274, 23);
+            this.closeButton.TabIndex = 5;
+            this.closeButton.Text = "Close";
+            this.closeButton.UseVisualStyleBackColor = true;
+            this.closeButton.Click += new System.EventHandler(this.closeButton_Click);
             // 
             // frmCustomUnitSettings
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(298, 64);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.closeButton);
             this.Controls.Add(this.ratePerGallonValue);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.setButton);
@@ -79,6 +79,6 @@ namespace DrasaNex
         private System.Windows.Forms.Button setButton;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox ratePerGallonValue;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button closeButton;
     }
 }

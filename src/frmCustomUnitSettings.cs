@@ -78,7 +78,7 @@ namespace DrasaNex
             parentForm.FormList.RemoveAt(formIndex);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void closeButton_Click(object sender, EventArgs e)
         {
             Close();
         }

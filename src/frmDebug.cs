@@ -29,7 +29,7 @@ namespace DrasaNex
         {
             switch (e.KeyChar)
             {
-                case (char)8:
+                case '\b':
                     if (inputBuffer.Length > 0)
                     {
                         inputBuffer = inputBuffer.Substring(0, inputBuffer.Length-1);
@@ -40,7 +40,7 @@ namespace DrasaNex
                     }
                     break;
 
-                case (char)13:  // return
+                case '\r':
                     inputBuffer += e.KeyChar.ToString();
 
                     debugterminal.SuspendLayout();
