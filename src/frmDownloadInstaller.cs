@@ -105,9 +105,9 @@ namespace DrasaNex
                 File.Delete(filepathandname);
         }
 
-        public void downloadCompleted(bool cancelled)
+        public void downloadCompleted(bool failed)
         {
-            if (!cancelled)
+            if (!failed)
                 fileDownloadSucceeded = true;
             else
                 fileDownloadSucceeded = false;

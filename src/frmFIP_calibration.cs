@@ -93,16 +93,16 @@ namespace DrasaNex
             parentForm.sendGetCommand(FIP_parsefield.PF_CHANNEL0_OUTPUT_TYPE);
             parentForm.sendGetCommand(FIP_parsefield.PF_CHANNEL1_OUTPUT_TYPE);
 
-            int tmp;
+            int outputType;
             // If the reply does not parse, the field keeps its default enum value, which is zero.
-            if (int.TryParse(parentForm.getParam(FIP_parsefield.PF_CHANNEL0_OUTPUT_TYPE), out tmp))
+            if (int.TryParse(parentForm.getParam(FIP_parsefield.PF_CHANNEL0_OUTPUT_TYPE), out outputType))
             {
-                channel0OutputType = (output_scale)tmp;
+                channel0OutputType = (output_scale)outputType;
             }
 
-            if (int.TryParse(parentForm.getParam(FIP_parsefield.PF_CHANNEL1_OUTPUT_TYPE), out tmp))
+            if (int.TryParse(parentForm.getParam(FIP_parsefield.PF_CHANNEL1_OUTPUT_TYPE), out outputType))
             {
-                channel1OutputType = (output_scale)tmp;
+                channel1OutputType = (output_scale)outputType;
             }
         }
         #region polling_functions
@@ -125,7 +125,7 @@ namespace DrasaNex
         /// </summary>
         public calibration_states calibrationMachine()
         {
-            decimal tmp;
+            decimal reading;
             decimal output;
             calibration_states retstate = calibration_states.FAIL;
 
@@ -214,9 +214,9 @@ namespace DrasaNex
                     /* we wait in this state until the user enters a low observed
                                          * reading and hit the next button
                                          */
-                    if (decimal.TryParse(enteredReadout.Text, out tmp))
+                    if (decimal.TryParse(enteredReadout.Text, out reading))
                     {
-                        if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_LOW_READING_CH0, tmp))
+                        if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_LOW_READING_CH0, reading))
                         {
                             enteredReadout.Clear();
                             next_state = calibration_states.HIGH_CHANNELA;
@@ -248,9 +248,9 @@ namespace DrasaNex
 
                     // enteredReadout was cleared after the low step, so Next sends nothing here until
                     // the high reading is typed.
-                    if (decimal.TryParse(enteredReadout.Text, out tmp))
+                    if (decimal.TryParse(enteredReadout.Text, out reading))
                     {
-                        if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_HIGH_READING_CH0, tmp))
+                        if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_HIGH_READING_CH0, reading))
                         {
                             next_state = calibration_states.SET_FINAL_CHANNELA;
                             retstate = calibrationMachine();
@@ -326,9 +326,9 @@ namespace DrasaNex
                     /* we wait in this state until the user enters a low observed
                                          * reading and hit the next button
                                          */
-                    if (decimal.TryParse(enteredReadout.Text, out tmp))
+                    if (decimal.TryParse(enteredReadout.Text, out reading))
                     {
-                        if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_LOW_READING_CH1, tmp))
+                        if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_LOW_READING_CH1, reading))
                         {
                             enteredReadout.Clear();
                             next_state = calibration_states.HIGH_CHANNELB;
@@ -352,9 +352,9 @@ namespace DrasaNex
                 case calibration_states.SET_HIGH_CHANNELB:
                     this_state = calibration_states.SET_HIGH_CHANNELB;
 
-                    if (decimal.TryParse(enteredReadout.Text, out tmp))
+                    if (decimal.TryParse(enteredReadout.Text, out reading))
                     {
-                        if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_HIGH_READING_CH1, tmp))
+                        if (parentForm.sendSetCommand(FIP_parsefield.PF_CAL_HIGH_READING_CH1, reading))
                         {
                             next_state = calibration_states.SET_FINAL_CHANNELB;
                             retstate = calibrationMachine();
@@ -454,7 +454,7 @@ namespace DrasaNex
         /// </summary>
         private void pollingTimer_Tick(object sender, EventArgs e)
         {
-            decimal tmp;
+            decimal readout;
             string readout_val = "";
 
             if (current_polling_channel == 0)
@@ -470,9 +470,9 @@ namespace DrasaNex
                 readout_val = parentForm.getParam(FIP_parsefield.PF_OUTPUT_VALUE_CHANNEL1);
             }
 
-            if (decimal.TryParse(readout_val, NumberStyles.Number, CultureInfo.InvariantCulture, out tmp))
+            if (decimal.TryParse(readout_val, NumberStyles.Number, CultureInfo.InvariantCulture, out readout))
             {
-                channelReadout.Text = tmp.ToString("N3");
+                channelReadout.Text = readout.ToString("N3");
             }
 
         }

@@ -57,8 +57,7 @@ namespace DrasaNex
 
             for (int i = 0; i < LIN_TABLE_SIZE; i++)
             {
-                LintableData temp = new LintableData(i, 0, 0);
-                LinTableData.Add(temp);
+                LinTableData.Add(new LintableData(i, 0, 0));
             }
             lintable.RefreshEdit();
         }
@@ -95,7 +94,7 @@ namespace DrasaNex
 
         /// <summary>
         /// Reads the enable flag first. Rows are requested only while the table is enabled. The row
-        /// data comes back through the parent, presumably into addTableEntry.
+        /// data comes back through the parent into addTableEntry.
         /// </summary>
         private void updateTable()
         {
@@ -103,12 +102,12 @@ namespace DrasaNex
             /* first see if Lin Table Enabled is set */
             if (parentForm.sendGetCommand(FIP_parsefield.PF_LINEARIZATION_TABLE_ENABLED))
             {
-                int tmp;
-                if (int.TryParse(parentForm.getParam(FIP_parsefield.PF_LINEARIZATION_TABLE_ENABLED), out tmp))
+                int enabled;
+                if (int.TryParse(parentForm.getParam(FIP_parsefield.PF_LINEARIZATION_TABLE_ENABLED), out enabled))
                 {
                     // Setting Checked from code raises CheckStateChanged but not Click. So this
                     // syncs the buttons without sending a new enable command.
-                    enableLinTable.Checked = (tmp == 1) ? true : false;
+                    enableLinTable.Checked = enabled == 1;
                 }
             }
 
