@@ -24,40 +24,36 @@ namespace DrasaNex
         /// <param name="y">The right side of compare</param>
         public static int Compare(string x, string y)
         {
-
-            string one = x;
-            string two = y;
-
             // Null sorts before any string, and empty sorts before any non-empty string. Two nulls
             // are equal, and so are two empties.
-            if ((one == null) && (two == null))
+            if ((x == null) && (y == null))
             {
                 return 0;
             }
-            else if (one == null)
+            else if (x == null)
             {
                 return -1;
             }
-            else if (two == null)
+            else if (y == null)
             {
                 return 1;
             }
-            else if (one.Equals(string.Empty) && two.Equals(string.Empty))
+            else if (x.Equals(string.Empty) && y.Equals(string.Empty))
             {
                 return 0;
             }
-            else if (one.Equals(string.Empty))
+            else if (x.Equals(string.Empty))
             {
                 return -1;
             }
-            else if (two.Equals(string.Empty))
+            else if (y.Equals(string.Empty))
             {
                 return 1;
             }
 
             /// Get the length of the strings
-            int len1 = one.Length;
-            int len2 = two.Length;
+            int len1 = x.Length;
+            int len2 = y.Length;
 
             // Each string is split into runs that are all digits or all non-digits. Runs at the
             // same position are compared pairwise. When every compared run is equal, the shorter
@@ -67,8 +63,8 @@ namespace DrasaNex
             // Walk through two the strings with two markers
             while (marker1 < len1 && marker2 < len2)
             {
-                char ch1 = one[marker1];
-                char ch2 = two[marker2];
+                char ch1 = x[marker1];
+                char ch2 = y[marker2];
 
                 // Some buffers we can build up characters in for each chunk
                 char[] space1 = new char[len1];
@@ -87,7 +83,7 @@ namespace DrasaNex
 
                     if (marker1 < len1)
                     {
-                        ch1 = one[marker1];
+                        ch1 = x[marker1];
                     }
                     else
                     {
@@ -102,7 +98,7 @@ namespace DrasaNex
 
                     if (marker2 < len2)
                     {
-                        ch2 = two[marker2];
+                        ch2 = y[marker2];
                     }
                     else
                     {
