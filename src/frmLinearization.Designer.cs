@@ -219,7 +219,7 @@ namespace DrasaNex
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmLinearization";
             this.Text = "Linearization";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMX9000_Linearzation_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmLinearization_FormClosing);
             this.Shown += new System.EventHandler(this.frmLinearization_Shown);
             ((System.ComponentModel.ISupportInitialize)(this.selectedIndex)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.kFactor)).EndInit();

@@ -124,7 +124,7 @@ namespace DrasaNex
             }
         }
 
-        private void frmMX9000_Linearzation_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmLinearization_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is cancelled until the table verifies, so an empty or out-of-order table
             // keeps the form open.

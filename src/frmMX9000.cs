@@ -1370,12 +1370,12 @@ namespace DrasaNex
             debug.Focus();
         }
 
-        private void kFactorAValue_ValueChanged(object sender, EventArgs e)
+        private void kFactorAValue_TextChanged(object sender, EventArgs e)
         {
             updateSettingsStatus(StatusType.CHANGES);
         }
 
-        private void kFactorBValue_ValueChanged(object sender, EventArgs e)
+        private void kFactorBValue_TextChanged(object sender, EventArgs e)
         {
             updateSettingsStatus(StatusType.CHANGES);
         }
@@ -2118,7 +2118,7 @@ namespace DrasaNex
             this.kFactorAValue.TabIndex = 43;
             this.kFactorAValue.Text = "1.000";
             this.kFactorAValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.kFactorAValue.TextChanged += new System.EventHandler(this.kFactorAValue_ValueChanged);
+            this.kFactorAValue.TextChanged += new System.EventHandler(this.kFactorAValue_TextChanged);
             // 
             // RateUnitsAtxt
             // 
@@ -2919,7 +2919,7 @@ namespace DrasaNex
             this.kFactorBValue.TabIndex = 45;
             this.kFactorBValue.Text = "1.000";
             this.kFactorBValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.kFactorBValue.TextChanged += new System.EventHandler(this.kFactorBValue_ValueChanged);
+            this.kFactorBValue.TextChanged += new System.EventHandler(this.kFactorBValue_TextChanged);
             // 
             // label4
             // 
